@@ -1,12 +1,11 @@
 using UnityEngine;
 
-[System.Serializable]
-public partial class AssassinMainLoopBackUp : AssassinMainLoop {
+public partial class AssassinMainLoopBackUp : MonoBehaviour {
 	
 	/// <summary>
-	/// Empty override: this subclass never runs the base per-tick behaviour.
+	/// Empty: this class runs no per-tick safari behaviour here.
 	/// </summary>
-	public override void SafariBehaviourUpdate () {
+	public virtual void SafariBehaviourUpdate () {
 	}
 	
 	

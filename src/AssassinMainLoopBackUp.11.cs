@@ -7,7 +7,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour {
 	/// Megaloceros, Sabertooth, then WoolyRhino. Speeds, turns and fades are fixed steps per frame
 	/// and are not scaled by Time.deltaTime, so they play faster at higher frame rates.
 	/// </summary>
-	public override void IceAgeBehaviourUpdate() {
+	public virtual void IceAgeBehaviourUpdate() {
 		
 		// Only the beast in slot 0 is measured. AnimalDistance is reused by every check in this
 		// block and is overwritten before each later beast.

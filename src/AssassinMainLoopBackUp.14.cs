@@ -101,16 +101,16 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
                             // centre of 64, a knob inset of 32 gives (32 + 64 - 64) / 64 = 0.5. A
                             // zero touch offset would divide by zero, so the clamp below depends
                             // on it being set.
-                            this.position.x = ((this.Joystick128Image.pixelInset.x + this.guiTouchOffset.x) - this.guiCenter.x) / this.guiTouchOffset.x;
-                        	this.position.y = ((this.Joystick128Image.pixelInset.y + this.guiTouchOffset.y) - this.guiCenter.y) / this.guiTouchOffset.y;
+                            position.x = ((this.Joystick128Image.pixelInset.x + this.guiTouchOffset.x) - this.guiCenter.x) / this.guiTouchOffset.x;
+                        	position.y = ((this.Joystick128Image.pixelInset.y + this.guiTouchOffset.y) - this.guiCenter.y) / this.guiTouchOffset.y;
                         }
                         else
                         {
-                            this.position.x = ((this.JoystickImage.pixelInset.x + this.guiTouchOffset.x) - this.guiCenter.x) / this.guiTouchOffset.x;
-                        	this.position.y = ((this.JoystickImage.pixelInset.y + this.guiTouchOffset.y) - this.guiCenter.y) / this.guiTouchOffset.y;
+                            position.x = ((this.JoystickImage.pixelInset.x + this.guiTouchOffset.x) - this.guiCenter.x) / this.guiTouchOffset.x;
+                        	position.y = ((this.JoystickImage.pixelInset.y + this.guiTouchOffset.y) - this.guiCenter.y) / this.guiTouchOffset.y;
                         }
-                        BikeDirectionVector.x = Mathf.Clamp(this.position.x, - 1, 1);
-    					BikeDirectionVector.y = Mathf.Clamp(this.position.y, - 1, 1);
+                        BikeDirectionVector.x = Mathf.Clamp(position.x, - 1, 1);
+    					BikeDirectionVector.y = Mathf.Clamp(position.y, - 1, 1);
                         this.OurJBike.OurSteer = BikeDirectionVector.x;
                         this.OurJBike.OurAccel = BikeDirectionVector.y;
                     }
@@ -565,16 +565,16 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
                         {
                         	if (IpadVersion)
                         	{
-                                this.position.x = ((this.Joystick128Image.pixelInset.x + this.guiTouchOffset.x) - this.guiCenter.x) / this.guiTouchOffset.x;
-                            	this.position.y = ((this.Joystick128Image.pixelInset.y + this.guiTouchOffset.y) - this.guiCenter.y) / this.guiTouchOffset.y;
+                                position.x = ((this.Joystick128Image.pixelInset.x + this.guiTouchOffset.x) - this.guiCenter.x) / this.guiTouchOffset.x;
+                            	position.y = ((this.Joystick128Image.pixelInset.y + this.guiTouchOffset.y) - this.guiCenter.y) / this.guiTouchOffset.y;
                         	}
                         	else
                         	{
-                                this.position.x = ((this.JoystickImage.pixelInset.x + this.guiTouchOffset.x) - this.guiCenter.x) / this.guiTouchOffset.x;
-                            	this.position.y = ((this.JoystickImage.pixelInset.y + this.guiTouchOffset.y) - this.guiCenter.y) / this.guiTouchOffset.y;
+                                position.x = ((this.JoystickImage.pixelInset.x + this.guiTouchOffset.x) - this.guiCenter.x) / this.guiTouchOffset.x;
+                            	position.y = ((this.JoystickImage.pixelInset.y + this.guiTouchOffset.y) - this.guiCenter.y) / this.guiTouchOffset.y;
                         	}
-                        	JeepSteer = Mathf.Clamp(this.position.x, - 1, 1);
-                        	position.y = Mathf.Clamp(this.position.y, - 1, 1);
+                        	JeepSteer = Mathf.Clamp(position.x, - 1, 1);
+                        	position.y = Mathf.Clamp(position.y, - 1, 1);
                         	this.OurJCar.OurSteer = JeepSteer;
                         	this.OurJCar.OurAccel = position.y;
                         }

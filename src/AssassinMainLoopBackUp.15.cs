@@ -4,7 +4,7 @@ using UnityEngine;
 public partial class AssassinMainLoopBackUp : MonoBehaviour
 {
 
-	public override void Scarabs()
+	public virtual void Scarabs()
 	{
 
 		if(!ScarabsComingOut && ScarabsOn && !AssassinOnBike)
@@ -206,7 +206,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 
 		
 
-	public override void Octopus()
+	public virtual void Octopus()
 	{
 		if(!OctopusOut && OctopusOn)
 		{
@@ -304,7 +304,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 	
 	//////////////////////Joy//////////////////////////
 	/////////Need to reset position after zoomin,pause -- needed to put separate function within 2 update functions
-	public override void JoyReset()
+	public virtual void JoyReset()
 	{
 		if(IpadVersion)
 		{
@@ -325,7 +325,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 	}
 
 
-	public override void Horse()
+	public virtual void Horse()
 	{
 		if(HorseOn)
 		{
@@ -402,7 +402,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 
 
 
-	public override void HorseMountSetup()
+	public virtual void HorseMountSetup()
 	{
 		AssassinCanMountHorse = false;
 		FadeCutSceneInSetup();
@@ -416,7 +416,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 
 
 	//////////////////////Exit Jeep - Zoom OUT ///////////////////////
-	public override void JeepOutofZoomSetup()
+	public virtual void JeepOutofZoomSetup()
 	{
 		CameraJeepZoomOut = true;
 		CameraJeepZoom = false;
@@ -495,7 +495,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 
 
 
-		public override void JeepIntoZoomSetup()
+		public virtual void JeepIntoZoomSetup()
 	{			
 		// Zooming in is ignored while the player is leaving the jeep.
 		if(JeepExit)return;	
@@ -528,7 +528,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 
 	
 
-	public override void JeepExitSetup()
+	public virtual void JeepExitSetup()
 	{
 		JeepExit = true;
 		OurJCar.CanJeepDrive = false;
@@ -537,7 +537,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 		AssassinSubRealShadowObj.SetActiveRecursively(true);
 	}
 
-	public override void PauseSetup()
+	public virtual void PauseSetup()
 	{
 		ScrollPauseShow = true;
 		
@@ -574,7 +574,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 	}
 	
 
-	public override void MapSetup()
+	public virtual void MapSetup()
 	{	
 		HintMapPress = false;
 		RadarMaterial.SetColor ("_TintColor", RadarNormalColour );
@@ -648,7 +648,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 	}
 
 	
-	public override void MapExit()
+	public virtual void MapExit()
 	{
 		ScrollMapClose = true;
 		ScrollMapAnimation.CrossFade("ScrollClose");		
@@ -693,7 +693,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 
 
 
-	public override void QuestLevelNoSetup( int NewLevelNo )
+	public virtual void QuestLevelNoSetup( int NewLevelNo )
 	{
 		LevelNo = NewLevelNo; 	
 	}
@@ -701,7 +701,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 
 
 
-	public override void QuestNoSetup( int NewQuestNo )
+	public virtual void QuestNoSetup( int NewQuestNo )
 	{
 		QuestNo = NewQuestNo;
 		// The scripture text is rebuilt straight away so that it matches the new quest number.
@@ -711,7 +711,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 
 
 
-	public override void QuestStoryScripture()
+	public virtual void QuestStoryScripture()
 	{	
 		// Only XP level 1 has story text. At other levels the text is left as it was.
 		if(XPLevelNo==1) 		QuestStoryText.text = Quest_1_TextStr;

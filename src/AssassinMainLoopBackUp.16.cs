@@ -3,7 +3,6 @@ using UnityEngine;
 using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
-[Serializable]
 public partial class AssassinMainLoopBackUp : MonoBehaviour
 {
 		/// <summary>

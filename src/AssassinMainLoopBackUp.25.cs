@@ -3,9 +3,6 @@ using UnityEngine;
 
 public partial class AssassinMainLoopBackUp : MonoBehaviour
 {
-    public Material RaptorMaterial;
-    public Material DilophosaurusMaterial;
-    public Material ParasaurolohusMaterial;
 
     /// <summary>
     /// Resets every raptor slot to a fresh walking state and places it near one shared spawn point.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 
-[System.Serializable]
 public partial class AssassinMainLoopBackUp : MonoBehaviour
 {
     /// <summary>
@@ -9,7 +8,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
     /// then the tablet and phone layouts, then the overlays are scaled. The overlay steps scale
     /// whatever inset is in place at that moment, so calling this twice compounds the scaling.
     /// </summary>
-    override public void VersionUpdate()
+    public virtual void VersionUpdate()
     {
         // Music defaults to on. PlayerPrefs.GetInt returns 0 for a key that was never saved, so a
         // first run keeps music on.

@@ -10,7 +10,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 	/// target, the XP reward and the quest scroll text. All twelve counts are zeroed first so that
 	/// only the chosen animal contributes to QuestAnimalsCount.
 	/// </summary>
-	public override void QuestScriptureSetup(){
+	public virtual void QuestScriptureSetup(){
 		QuestCrocodileNo = 0;
 		QuestLionessNo = 0;
 		QuestElephantNo = 0;
@@ -517,7 +517,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 	/// map in and then places the markers once. While it is closing it fades the map out and gives
 	/// control back.
 	/// </summary>
-	public override void ScrollMapUpdate(){			
+	public virtual void ScrollMapUpdate(){			
 		if (ScrollMapOpen){
 			OurCar.handbrakeValue = 1;
 			OurCar.SendInput(Cars[0]);
@@ -724,7 +724,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 	/// QuestOpenHeight, plays the open animation, shows the text when that animation ends, and on
 	/// close lowers the scroll until it drops below -0.345.
 	/// </summary>
-	public override void ScrollQuestUpdate(){
+	public virtual void ScrollQuestUpdate(){
 		if (!ScrollQuestClose){
 			if (!(ScrollQuestTransform.localPosition.y >= QuestOpenHeight)){
 				float raisedHeight = (ScrollQuestTransform.localPosition.y + 0.01f);
@@ -828,7 +828,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 	/// Shows the quest scroll from the bottom height, with the current kill count in front of the
 	/// text. ScrollQuestUpdate then raises and opens it.
 	/// </summary>
-	public override void SetUpQuestOpen(){
+	public virtual void SetUpQuestOpen(){
 		ScrollQuestShow = true;
 		ScrollIntoQuest = true;
 		ScrollQuestObj.SetActiveRecursively(true);
@@ -848,7 +848,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 	/// Starts the close animation and hides every text field on both screen sizes at once.
 	/// ScrollQuestUpdate lowers the scroll after the animation ends.
 	/// </summary>
-	public override void SetUpQuestClose(){
+	public virtual void SetUpQuestClose(){
 		ScrollQuestClose = true;
 
 		ScrollQuestAnimation.CrossFade("ScrollQuestClose");

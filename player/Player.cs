@@ -1,0 +1,215 @@
+// The start: a console program that plays the Unity player's part. It registers what each scene
+// the scripts load must hold, fills what the inspector would have assigned with blank
+// placeholders, sets the build flags from its arguments, then runs frames on the typed commands
+// of the README, one a line, from standard input.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class Player
+{
+	static int placeholders;
+
+	public static void Main(string[] args)
+	{
+		Start(args);
+		string line;
+		while (!Engine.quit && (line = Console.ReadLine()) != null) Command(line);
+	}
+
+	// Builds the first scene with the loader, its flags set before its Awake.
+	public static void Start(string[] args)
+	{
+		Engine.Reset();
+		placeholders = 0;
+		bool backup = args.Contains("--backup");
+		Screen.w = args.Contains("IpadVersion") || args.Contains("PCVersion") || args.Contains("MacVersion") ? 1024 : 480;
+		Screen.h = Screen.w == 1024 ? 768 : 320;
+		Screen.cursor = true;
+		QualitySettings.level = -1;
+		Engine.scenes["LoadScene"] = () =>
+		{
+			AssassinLoadMainLoop loader = Make<AssassinLoadMainLoop>("AssassinLoadMainLoop");
+			foreach (string flag in args.Where(a => !a.StartsWith("--")))
+				typeof(AssassinLoadMainLoop).GetField(flag).SetValue(loader, true);
+		};
+		for (int i = 1; i <= 9; i++) Engine.scenes["SafariBundle" + i + "Scene"] = () => { };
+		Type menu = Type.GetType("AssassinMenuMainLoop");
+		Engine.scenes["SafariMenuScene"] = () =>
+		{
+			if (menu == null) return;
+			Component m = Make(menu, "AssasinMenuMainLoop");
+			// The shop's balance is an NGUI label.
+			((Transform)menu.GetField("ShopSungaAmountTrans").GetValue(m)).gameObject.AddComponent<UILabel>();
+		};
+		Type round = Type.GetType(backup ? "AssassinMainLoopBackUp" : "SafariIslandMainLoop");
+		Engine.scenes["SafariMainBundleScene"] = () => { if (round != null) Make(round, "SafariMainLoop"); };
+		foreach (string name in Engine.scenes.Keys.ToList())
+		{
+			Action build = Engine.scenes[name];
+			Engine.scenes[name] = () => { build(); Engine.output.WriteLine("scene " + name + " loaded"); };
+		}
+		Engine.LoadScene("LoadScene");
+	}
+
+	// A scene object with a script, whose inspector fields get placeholders.
+	static T Make<T>(string name) where T : Component { return (T)Make(typeof(T), name); }
+
+	static Component Make(Type type, string name)
+	{
+		GameObject go = new GameObject(name);
+		Engine.Add(go);
+		Component c = go.AddComponent(type);
+		Fill(c);
+		return c;
+	}
+
+	static void Fill(Component c)
+	{
+		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+		{
+			Type t = f.FieldType;
+			if (t == typeof(LayerMask)) f.SetValue(c, new LayerMask { value = -1 });
+			else if (t.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(t.GetElementType()))
+			{
+				System.Array a = (System.Array)f.GetValue(c) ?? System.Array.CreateInstance(t.GetElementType(), 0);
+				for (int i = 0; i < a.Length; i++)
+					if (a.GetValue(i) == null) a.SetValue(Placeholder(t.GetElementType(), f.Name + i), i);
+				f.SetValue(c, a);
+			}
+			else if (typeof(UnityEngine.Object).IsAssignableFrom(t) && f.GetValue(c) == null)
+				f.SetValue(c, Placeholder(t, f.Name));
+		}
+	}
+
+	// A blank object named after the field, with the component the field needs. Each GUI element
+	// gets its own spot off the screen, so that a click by name hits it alone until the game
+	// lays it out; a texture is opaque white, a rigidbody a kinematic hit box.
+	static UnityEngine.Object Placeholder(Type t, string name)
+	{
+		// A script field points at the scene's script of that type, where there is one.
+		Component script = Engine.objects.SelectMany(g => g.components).FirstOrDefault(c => c is MonoBehaviour && t.IsInstanceOfType(c));
+		if (script != null) return script;
+		if (!typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject))
+		{
+			UnityEngine.Object o = (UnityEngine.Object)Activator.CreateInstance(t);
+			o.name = name;
+			return o;
+		}
+		GameObject go = new GameObject(name);
+		new GameObject(name + "Child").transform.SetParentLocal(go.transform);
+		Engine.Add(go);
+		if (t == typeof(GameObject)) return go;
+		if (t == typeof(Transform)) return go.transform;
+		Component c = go.AddComponent(t);
+		int k = placeholders++;
+		if (c is GUITexture)
+		{
+			((GUITexture)c).pixelInset = new Rect(-10000 - 40 * k, -10000, 32, 32);
+			((GUITexture)c).color = new Color(1, 1, 1, 1);
+		}
+		if (c is GUIText) ((GUIText)c).pixelOffset = new Vector2(-10000 - 40 * k, -20000);
+		if (c is Rigidbody)
+		{
+			((Rigidbody)c).isKinematic = true;
+			go.AddComponent<Collider>();
+		}
+		return c;
+	}
+
+	// One typed command; see the README.
+	public static void Command(string line)
+	{
+		string[] w = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+		if (w.Length == 0) return;
+		TextWriter o = Engine.output;
+		switch (w[0])
+		{
+			case "frames":
+				for (int i = int.Parse(w[1]); i > 0 && !Engine.quit; i--) Engine.Frame();
+				break;
+			case "key":
+				Input.down.Add(w[1]); Input.held.Add(w[1]);
+				Engine.Frame();
+				Input.held.Remove(w[1]); Input.up.Add(w[1]);
+				break;
+			case "hold":
+				Input.down.Add(w[1]); Input.held.Add(w[1]);
+				break;
+			case "release":
+				Input.held.Remove(w[1]); Input.up.Add(w[1]);
+				break;
+			case "mouse":
+				Input.mouse = Point(w, 1);
+				break;
+			case "click":
+				Input.mouse = Point(w, 1);
+				Input.mouseDown = Input.mouseHeld = true;
+				Engine.Frame();
+				Input.mouseHeld = false;
+				break;
+			case "touch":
+				Finger(w[1], Point(w, 2));
+				break;
+			case "tap":
+				Finger("began", Point(w, 1));
+				Finger("ended", Point(w, 1));
+				break;
+			case "send":
+				GameObject.Find(w[1]).SendMessage(w[2], w.Length > 3 ? w[3] : null);
+				break;
+			case "place":
+				GameObject.Find(w[1]).transform.position = new Vector3(F(w[2]), F(w[3]), F(w[4]));
+				break;
+			case "screen":
+				foreach (GUIElement e in Engine.objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<GUIElement>()
+					.Where(e => e.enabled).OrderBy(e => e.name, StringComparer.Ordinal))
+				{
+					GUITexture t = e as GUITexture;
+					if (t != null) o.WriteLine("texture " + t.name + " at " + t.pixelInset.x + "," + t.pixelInset.y + " size " + t.pixelInset.width + "x" + t.pixelInset.height + " alpha " + t.color.a);
+					else o.WriteLine("text " + e.name + " \"" + ((GUIText)e).text + "\"");
+				}
+				break;
+			case "prefs":
+				foreach (KeyValuePair<string, int> kv in PlayerPrefs.values) o.WriteLine(kv.Key + "=" + kv.Value);
+				break;
+			case "show":
+				GameObject go = Engine.objects.FirstOrDefault(g => g.name == w[1]);
+				if (go == null) { o.WriteLine(w[1] + " not found"); break; }
+				o.WriteLine(go.name + " active " + go.activeInHierarchy + " at " + go.transform.position);
+				foreach (Component c in go.components.Where(c => !(c is Transform)))
+				{
+					string s = "  " + c.GetType().Name;
+					if (c is Behaviour) s += ((Behaviour)c).enabled ? " enabled" : " disabled";
+					if (c.State() != null) s += " " + c.State();
+					o.WriteLine(s);
+				}
+				break;
+			default:
+				o.WriteLine("unknown command: " + w[0]);
+				break;
+		}
+	}
+
+	static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+
+	// X Y, or the centre of the named GUI element.
+	static Vector3 Point(string[] w, int at)
+	{
+		if (w.Length > at + 1) return new Vector3(F(w[at]), F(w[at + 1]), 0);
+		GUIElement e = Engine.objects.Where(g => g.name == w[at]).SelectMany(g => g.components).OfType<GUIElement>().First();
+		Rect r = e.ScreenRect();
+		return new Vector3(r.x + r.width / 2 + e.transform.position.x * Screen.width, r.y + r.height / 2 + e.transform.position.y * Screen.height, 0);
+	}
+
+	static void Finger(string phase, Vector3 p)
+	{
+		Input.touches.Add(new Touch { p = (TouchPhase)Enum.Parse(typeof(TouchPhase), phase, true), pos = new Vector2(p.x, p.y) });
+		Engine.Frame();
+	}
+}

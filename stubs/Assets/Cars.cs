@@ -1,0 +1,58 @@
+// Stand-ins for the vehicle plug-in scripts: the jeep (CarMain, its CarControl input and
+// CarWheel wheels) and the older loop's jeep and bike (JCar, JBike). They drive their object
+// straight by OurAccel and turn it by OurSteer while driving is allowed; no suspension or physics.
+using UnityEngine;
+
+public class CarControl : MonoBehaviour { }
+
+public class CarWheel : MonoBehaviour
+{
+	public bool CanJeepDrive;
+}
+
+public class Vehicle : MonoBehaviour
+{
+	public bool IpadVersion, IphoneVersion, FreeVersion, PCVersion, PCFreeVersion, MacVersion, MacFreeVersion, AndroidVersion, AndroidFreeVersion;
+	public float OurSteer;
+	public float OurAccel;
+
+	// Top speed 20 units a second, turning up to 60 degrees a second.
+	internal void Drive()
+	{
+		transform.rotation = transform.rotation * Quaternion.Euler(0, OurSteer * 60 * Time.deltaTime, 0);
+		transform.Translate(Vector3.forward * OurAccel * 20 * Time.deltaTime);
+	}
+}
+
+public class CarMain : Vehicle
+{
+	public bool CanJeepDrive;
+	public float handbrakeValue;
+
+	public virtual void SendInput(CarControl control)
+	{
+		if (CanJeepDrive && handbrakeValue == 0) Drive();
+	}
+}
+
+public class JCar : Vehicle
+{
+	public bool CanJeepDrive;
+
+	public virtual void Update()
+	{
+		if (CanJeepDrive) Drive();
+	}
+}
+
+public class JBike : Vehicle
+{
+	public bool CanBikeDrive;
+	public bool OverideAccelNow;
+	public bool BikeIsGrounded = true;
+
+	public virtual void Update()
+	{
+		if (CanBikeDrive) Drive();
+	}
+}
