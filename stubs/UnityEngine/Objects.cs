@@ -143,6 +143,7 @@ namespace UnityEngine
 				if (c is Transform) continue;
 				Component cc = (Component)c.MemberwiseCopy();
 				cc.go = clone;
+				if (cc is MonoBehaviour) ((MonoBehaviour)cc).started = false;
 				clone.components.Add(cc);
 				map[c] = cc;
 			}
