@@ -48,13 +48,51 @@ public static class Player
 			((Transform)menu.GetField("ShopSungaAmountTrans").GetValue(m)).gameObject.AddComponent<UILabel>();
 		};
 		Type round = Type.GetType(backup ? "AssassinMainLoopBackUp" : "SafariIslandMainLoop");
-		Engine.scenes["SafariMainBundleScene"] = () => { if (round != null) Make(round, "SafariMainLoop"); };
+		Engine.scenes["SafariMainBundleScene"] = () => { if (round != null) Make(round, "SafariMainLoop"); Flock(); };
 		foreach (string name in Engine.scenes.Keys.ToList())
 		{
 			Action build = Engine.scenes[name];
 			Engine.scenes[name] = () => { build(); Engine.output.WriteLine("scene " + name + " loaded"); };
 		}
 		Engine.LoadScene("LoadScene");
+	}
+
+	// The seagull flock: a Core with three waypoint paths (each group's children, in order, are
+	// its waypoints) and three gulls, each with a rigidbody without gravity, a hit box and an
+	// animated child flying in a loop.
+	static void Flock()
+	{
+		GameObject core = new GameObject("Core");
+		Core flock = core.AddComponent<Core>();
+		flock.waypointGroups = new Transform[3];
+		for (int i = 0; i < 3; i++)
+		{
+			GameObject group = new GameObject("SeagullPath" + (i + 1));
+			group.transform.SetParentLocal(core.transform);
+			group.transform.localPosition = new Vector3(100 * i - 100, 30 + 10 * i, 60);
+			for (int j = 0; j < 3; j++)
+			{
+				GameObject point = new GameObject("SeagullPath" + (i + 1) + "Waypoint" + (j + 1));
+				point.transform.SetParentLocal(group.transform);
+				point.transform.localPosition = new Vector3(j == 1 ? 40 : 0, 0, j == 2 ? 40 : 0);
+			}
+			flock.waypointGroups[i] = group.transform;
+		}
+		Engine.Add(core);
+		for (int i = 1; i <= 3; i++)
+		{
+			GameObject gull = new GameObject("Seagull" + i);
+			gull.transform.position = new Vector3(100 * i - 200, 40, 40);
+			SeagullAI ai = gull.AddComponent<SeagullAI>();
+			gull.AddComponent<Rigidbody>().useGravity = false;
+			gull.AddComponent<Collider>();
+			ai.anim = new GameObject("anim");
+			ai.anim.transform.SetParentLocal(gull.transform);
+			Animation fly = ai.anim.AddComponent<Animation>();
+			fly["fly"].wrapMode = WrapMode.Loop;
+			fly.Play("fly");
+			Engine.Add(gull);
+		}
 	}
 
 	// A scene object with a script, whose inspector fields get placeholders.
