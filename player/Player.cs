@@ -27,6 +27,7 @@ public static class Player
 	{
 		Engine.Reset();
 		placeholders = 0;
+		hosts.Clear();
 		bool backup = args.Contains("--backup");
 		Screen.w = args.Contains("IpadVersion") || args.Contains("PCVersion") || args.Contains("MacVersion") ? 1024 : 480;
 		Screen.h = Screen.w == 1024 ? 768 : 320;
@@ -48,7 +49,18 @@ public static class Player
 			((Transform)menu.GetField("ShopSungaAmountTrans").GetValue(m)).gameObject.AddComponent<UILabel>();
 		};
 		Type round = Type.GetType(backup ? "AssassinMainLoopBackUp" : "SafariIslandMainLoop");
-		Engine.scenes["SafariMainBundleScene"] = () => { if (round != null) Make(round, "SafariMainLoop"); Flock(); };
+		Engine.scenes["SafariMainBundleScene"] = () =>
+		{
+			Flock();
+			if (round != null)
+			{
+				Component r = Make(round, "SafariMainLoop");
+				// The joystick knobs rest in the middle of the range the game clamps a drag to: the
+				// phone's 64 px knob at the screen's corner, the iPad's 128 px one above it.
+				((GUITexture)round.GetField("JoystickImage").GetValue(r)).pixelInset = new Rect(0, 0, 64, 64);
+				((GUITexture)round.GetField("Joystick128Image").GetValue(r)).pixelInset = new Rect(0, 256, 128, 128);
+			}
+		};
 		foreach (string name in Engine.scenes.Keys.ToList())
 		{
 			Action build = Engine.scenes[name];
@@ -107,29 +119,53 @@ public static class Player
 		return c;
 	}
 
+	// Arrays the scene sizes beyond the script's own allocation, by a part of the field's name: the
+	// round keeps 7 reedbuck and 5 zebra and wildebeest (each of their per-animal arrays), draws
+	// the player's spawn point from 22 and drives the jeep with the first of its Cars.
+	static readonly Dictionary<string, int> Lengths = new Dictionary<string, int> { { "ReedBuck", 7 }, { "Zebra", 5 }, { "WildeBeast", 5 }, { "WildeBeest", 5 }, { "HumanSpawnTransform", 22 }, { "Cars", 1 } };
+
 	static void Fill(Component c)
 	{
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 		{
 			Type t = f.FieldType;
+			int length = Lengths.Where(l => f.Name.Contains(l.Key)).Select(l => l.Value).DefaultIfEmpty(0).Max();
+			System.Array given = t.IsArray ? (System.Array)f.GetValue(c) ?? System.Array.CreateInstance(t.GetElementType(), 0) : null;
+			if (given != null && given.Length < length)
+			{
+				System.Array longer = System.Array.CreateInstance(t.GetElementType(), length);
+				System.Array.Copy(given, longer, given.Length);
+				f.SetValue(c, longer);
+			}
 			if (t == typeof(LayerMask)) f.SetValue(c, new LayerMask { value = -1 });
 			else if (t.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(t.GetElementType()))
 			{
 				System.Array a = (System.Array)f.GetValue(c) ?? System.Array.CreateInstance(t.GetElementType(), 0);
 				for (int i = 0; i < a.Length; i++)
-					if (a.GetValue(i) == null) a.SetValue(Placeholder(t.GetElementType(), f.Name + i), i);
+					if (a.GetValue(i) == null) a.SetValue(Placeholder(t.GetElementType(), f.Name, i), i);
+				// Spawn points stand 50 apart in a row, so that a draw for one far from the player
+				// or from an animal finds one.
+				if (f.Name.Contains("Spawn") && t.GetElementType() == typeof(Transform))
+					for (int i = 0; i < a.Length; i++) ((Transform)a.GetValue(i)).position = new Vector3(50 * i, 0, 0);
 				f.SetValue(c, a);
 			}
 			else if (typeof(UnityEngine.Object).IsAssignableFrom(t) && f.GetValue(c) == null)
-				f.SetValue(c, Placeholder(t, f.Name));
+				f.SetValue(c, Placeholder(t, f.Name, -1));
 		}
 	}
+
+	// Fields the scene holds on one object (element by element for arrays): the player's object,
+	// its transform, character controller and hips; each animal's object, transform and nav agent.
+	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips" } }
+		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile" }.Select(a => new[] { a + "Obj", a, a + "NavAgent" })).ToArray();
+	static Dictionary<string, GameObject> hosts = new Dictionary<string, GameObject>();
 
 	// A blank object named after the field, with the component the field needs. Each GUI element
 	// gets its own spot off the screen, so that a click by name hits it alone until the game
 	// lays it out; a texture is opaque white, a rigidbody a kinematic hit box.
-	static UnityEngine.Object Placeholder(Type t, string name)
+	static UnityEngine.Object Placeholder(Type t, string field, int index)
 	{
+		string name = field + (index < 0 ? "" : index.ToString());
 		// A script field points at the scene's script of that type, where there is one.
 		Component script = Engine.objects.SelectMany(g => g.components).FirstOrDefault(c => c is MonoBehaviour && t.IsInstanceOfType(c));
 		if (script != null) return script;
@@ -139,9 +175,16 @@ public static class Player
 			o.name = name;
 			return o;
 		}
-		GameObject go = new GameObject(name);
-		new GameObject(name + "Child").transform.SetParentLocal(go.transform);
-		Engine.Add(go);
+		string[] together = OneObject.FirstOrDefault(g => g.Contains(field));
+		string key = together == null ? null : together[0] + Math.Max(index, 0);
+		GameObject go;
+		if (key == null || !hosts.TryGetValue(key, out go))
+		{
+			go = new GameObject(together == null ? name : together[0] + (index < 0 ? "" : index.ToString()));
+			new GameObject(go.name + "Child").transform.SetParentLocal(go.transform);
+			Engine.Add(go);
+			if (key != null) hosts[key] = go;
+		}
 		if (t == typeof(GameObject)) return go;
 		if (t == typeof(Transform)) return go.transform;
 		Component c = go.AddComponent(t);
@@ -166,21 +209,23 @@ public static class Player
 		string[] w = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		if (w.Length == 0) return;
 		TextWriter o = Engine.output;
+		// A key's name may have two words, as Unity's "left shift".
+		string key = string.Join(" ", w.Skip(1));
 		switch (w[0])
 		{
 			case "frames":
 				for (int i = int.Parse(w[1]); i > 0 && !Engine.quit; i--) Engine.Frame();
 				break;
 			case "key":
-				Input.down.Add(w[1]); Input.held.Add(w[1]);
+				Input.down.Add(key); Input.held.Add(key);
 				Engine.Frame();
-				Input.held.Remove(w[1]); Input.up.Add(w[1]);
+				Input.held.Remove(key); Input.up.Add(key);
 				break;
 			case "hold":
-				Input.down.Add(w[1]); Input.held.Add(w[1]);
+				Input.down.Add(key); Input.held.Add(key);
 				break;
 			case "release":
-				Input.held.Remove(w[1]); Input.up.Add(w[1]);
+				Input.held.Remove(key); Input.up.Add(key);
 				break;
 			case "mouse":
 				Input.mouse = Point(w, 1);
@@ -248,6 +293,8 @@ public static class Player
 	static void Finger(string phase, Vector3 p)
 	{
 		Input.touches.Add(new Touch { p = (TouchPhase)Enum.Parse(typeof(TouchPhase), phase, true), pos = new Vector2(p.x, p.y) });
+		// As on a handheld, the touch moves the mouse too (its position and the Mouse X/Y axes).
+		Input.mouse = p;
 		Engine.Frame();
 	}
 }
