@@ -46,6 +46,12 @@ public static class Player
 			Component m = Make(menu, "AssasinMenuMainLoop");
 			// The shop's balance is an NGUI label.
 			((Transform)menu.GetField("ShopSungaAmountTrans").GetValue(m)).gameObject.AddComponent<UILabel>();
+			// The inspector's shop: twelve items (0, the Reedbuck, free), item N priced N Sunga.
+			menu.GetField("ShopMaxItems").SetValue(m, 12);
+			int[] cost = (int[])menu.GetField("ShopSQSungaCost").GetValue(m);
+			for (int i = 0; i < cost.Length; i++) cost[i] = i;
+			// The menu's GUI starts hidden: the script shows each part when its time comes.
+			foreach (FieldInfo f in menu.GetFields()) if (f.GetValue(m) is GUIElement) ((GUIElement)f.GetValue(m)).enabled = false;
 		};
 		Type round = Type.GetType(backup ? "AssassinMainLoopBackUp" : "SafariIslandMainLoop");
 		Engine.scenes["SafariMainBundleScene"] = () => { if (round != null) Make(round, "SafariMainLoop"); };
