@@ -47,6 +47,12 @@ public static class Player
 			Component m = Make(menu, "AssasinMenuMainLoop");
 			// The shop's balance is an NGUI label.
 			((Transform)menu.GetField("ShopSungaAmountTrans").GetValue(m)).gameObject.AddComponent<UILabel>();
+			// The inspector's shop: twelve items (0, the Reedbuck, free), item N priced N Sunga.
+			menu.GetField("ShopMaxItems").SetValue(m, 12);
+			int[] cost = (int[])menu.GetField("ShopSQSungaCost").GetValue(m);
+			for (int i = 0; i < cost.Length; i++) cost[i] = i;
+			// The menu's GUI starts hidden: the script shows each part when its time comes.
+			foreach (FieldInfo f in menu.GetFields()) if (f.GetValue(m) is GUIElement) ((GUIElement)f.GetValue(m)).enabled = false;
 		};
 		Type round = Type.GetType(backup ? "AssassinMainLoopBackUp" : "SafariIslandMainLoop");
 		Engine.scenes["SafariMainBundleScene"] = () =>
@@ -59,6 +65,9 @@ public static class Player
 				// phone's 64 px knob at the screen's corner, the iPad's 128 px one above it.
 				((GUITexture)round.GetField("JoystickImage").GetValue(r)).pixelInset = new Rect(0, 0, 64, 64);
 				((GUITexture)round.GetField("Joystick128Image").GetValue(r)).pixelInset = new Rect(0, 256, 128, 128);
+				// Its GUI starts hidden too: the round shows its HUD itself.
+				foreach (FieldInfo f in round.GetFields())
+					foreach (GUIElement e in (f.GetValue(r) as System.Array ?? new[] { f.GetValue(r) }).OfType<GUIElement>()) e.enabled = false;
 			}
 		};
 		foreach (string name in Engine.scenes.Keys.ToList())

@@ -31,6 +31,7 @@ public class RoundTests
 		string hud = s.Run("screen");
 		foreach (string shown in new[] { "text GunClipNo128Text \"3\"", "text XPTextImage \"0%\"", "texture XPGaugeImage ", "texture GunSightImage ", "texture GunBulletsImage at -", "texture GunClip128Image " })
 			Assert.Contains(shown, hud);
+		Assert.DoesNotContain("Joystick", hud);
 		Assert.True(r.RadarObj.active);
 		Vector3 from = r.AssassinTransform.position;
 		Vector3[] animals = Animals(r);
