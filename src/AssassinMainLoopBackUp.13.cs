@@ -809,8 +809,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour {
 			}
 		}	
 		if( !(Vector3.Distance(WildeBeast[0].position, RayHit.point) >= NearMissDistance)){
-			// This test reads the Zebra flags while calling WildeBeastMakeRun.
-			if(!ZebraRun[0] && !ZebraDying[0] && !ZebraDead[0]){	// WildeBeast CODE
+			if(!WildeBeastRun[0] && !WildeBeastDying[0] && !WildeBeastDead[0]){	// WildeBeast CODE
 				WildeBeastMakeRun();
 			}
 		}		

@@ -448,7 +448,7 @@ public partial class AssassinMainLoopBackUp : UnityEngine.MonoBehaviour
 		// gives a tent spot 5 times in 11, and a shack spot otherwise.
 		rndIntNo = UnityEngine.Random.Range(0, 11);
 		// The slot the picked-up can held is freed first, so it can be chosen again.
-		if (PickUpGasCanIsTent[PickedUpGasCanNo]) TentPickUpPoUsed[PickedUpGasCanNo] = false; else ShackPickUpPoUsed[PickedUpGasCanNo] = false;
+		if (PickUpGasCanIsTent[PickedUpGasCanNo]) TentPickUpPoUsed[PickUpGasCanActiveNo[PickedUpGasCanNo]] = false; else ShackPickUpPoUsed[PickUpGasCanActiveNo[PickedUpGasCanNo]] = false;
 		if (rndIntNo < 5)
 		{
 			PickUpGasCanIsTent[PickedUpGasCanNo] = true;
@@ -458,8 +458,8 @@ public partial class AssassinMainLoopBackUp : UnityEngine.MonoBehaviour
 			while (TentPickUpPoUsed[rndIntNo]) rndIntNo = UnityEngine.Random.Range(0, 77);
 			SupplyTentGasCanObj[rndIntNo].active = true;
 			TentPickUpPoUsed[rndIntNo] = true;
-			PickUpGasCanActiveNo[iLoop] = rndIntNo;
-			GasCanTrans[iLoop].position = SupplyTentGasCanTrans[rndIntNo].position;
+			PickUpGasCanActiveNo[PickedUpGasCanNo] = rndIntNo;
+			GasCanTrans[PickedUpGasCanNo].position = SupplyTentGasCanTrans[rndIntNo].position;
 		}
 		else
 		{
@@ -470,8 +470,8 @@ public partial class AssassinMainLoopBackUp : UnityEngine.MonoBehaviour
 			while (ShackPickUpPoUsed[rndIntNo]) rndIntNo = UnityEngine.Random.Range(0, 55);
 			ShackCollapseGasCanObj[rndIntNo].active = true;
 			ShackPickUpPoUsed[rndIntNo] = true;
-			PickUpGasCanActiveNo[iLoop] = rndIntNo;
-			GasCanTrans[iLoop].position = ShackCollapseGasCanTrans[rndIntNo].position;
+			PickUpGasCanActiveNo[PickedUpGasCanNo] = rndIntNo;
+			GasCanTrans[PickedUpGasCanNo].position = ShackCollapseGasCanTrans[rndIntNo].position;
 		}
 	}
 
@@ -480,7 +480,7 @@ public partial class AssassinMainLoopBackUp : UnityEngine.MonoBehaviour
 		// This uses the same 5-in-11 tent split and the same tables of used spots as the gas cans,
 		// so cans and clips never share a spot.
 		rndIntNo = UnityEngine.Random.Range(0, 11);
-		if (PickUpGunClipIsTent[PickedUpGunClipNo]) TentPickUpPoUsed[PickedUpGunClipNo] = false; else ShackPickUpPoUsed[PickedUpGunClipNo] = false;
+		if (PickUpGunClipIsTent[PickedUpGunClipNo]) TentPickUpPoUsed[PickUpGunClipActiveNo[PickedUpGunClipNo]] = false; else ShackPickUpPoUsed[PickUpGunClipActiveNo[PickedUpGunClipNo]] = false;
 		if (rndIntNo < 5)
 		{
 			PickUpGunClipIsTent[PickedUpGunClipNo] = true;
@@ -488,8 +488,8 @@ public partial class AssassinMainLoopBackUp : UnityEngine.MonoBehaviour
 			while (TentPickUpPoUsed[rndIntNo]) rndIntNo = UnityEngine.Random.Range(0, 77);
 			SupplyTentGunClipObj[rndIntNo].active = true;
 			TentPickUpPoUsed[rndIntNo] = true;
-			PickUpGunClipActiveNo[iLoop] = rndIntNo;
-			GunClipTrans[iLoop].position = SupplyTentGunClipTrans[rndIntNo].position;
+			PickUpGunClipActiveNo[PickedUpGunClipNo] = rndIntNo;
+			GunClipTrans[PickedUpGunClipNo].position = SupplyTentGunClipTrans[rndIntNo].position;
 		}
 		else
 		{
@@ -498,8 +498,8 @@ public partial class AssassinMainLoopBackUp : UnityEngine.MonoBehaviour
 			while (ShackPickUpPoUsed[rndIntNo]) rndIntNo = UnityEngine.Random.Range(0, 55);
 			ShackCollapseGunClipObj[rndIntNo].active = true;
 			ShackPickUpPoUsed[rndIntNo] = true;
-			PickUpGunClipActiveNo[iLoop] = rndIntNo;
-			GunClipTrans[iLoop].position = ShackCollapseGunClipTrans[rndIntNo].position;
+			PickUpGunClipActiveNo[PickedUpGunClipNo] = rndIntNo;
+			GunClipTrans[PickedUpGunClipNo].position = ShackCollapseGunClipTrans[rndIntNo].position;
 		}
 	}
 

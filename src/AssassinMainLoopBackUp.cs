@@ -133,7 +133,7 @@ public Animation JeepDoorAnimation;
 public Transform JeepTrans;
 public Transform JeepAssassinExitTrans;
 
-public bool JeepExit = true;
+public bool JeepExit;
 public GameObject JeepRealShadowObj;
 public Transform JeepAssassinTrans;
 public Transform JeepWheelsGroundTrans;
