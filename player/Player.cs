@@ -28,6 +28,7 @@ public static class Player
 		Engine.Reset();
 		placeholders = 0;
 		hosts.Clear();
+		taps = 0;
 		bool backup = args.Contains("--backup");
 		Screen.w = args.Contains("IpadVersion") || args.Contains("PCVersion") || args.Contains("MacVersion") ? 1024 : 480;
 		Screen.h = Screen.w == 1024 ? 768 : 320;
@@ -61,6 +62,10 @@ public static class Player
 			if (round != null)
 			{
 				Component r = Make(round, "SafariMainLoop");
+				// The jeep is parked 10 behind the older loop's player (who starts where the scene
+				// puts him); no terrain holds its body up, so it has no gravity.
+				((Transform)round.GetField("JeepTrans").GetValue(r)).position = new Vector3(0, 0, -10);
+				((Rigidbody)round.GetField("JeepRigidBody").GetValue(r)).useGravity = false;
 				// The joystick knobs rest in the middle of the range the game clamps a drag to: the
 				// phone's 64 px knob at the screen's corner, the iPad's 128 px one above it.
 				((GUITexture)round.GetField("JoystickImage").GetValue(r)).pixelInset = new Rect(0, 0, 64, 64);
@@ -164,8 +169,9 @@ public static class Player
 	}
 
 	// Fields the scene holds on one object (element by element for arrays): the player's object,
-	// its transform, character controller and hips; each animal's object, transform and nav agent.
-	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips" } }
+	// its transform, character controller and hips; the jeep's driven body (transform, rigidbody,
+	// seat and the older loop's JCar); each animal's object, transform and nav agent.
+	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips" }, new[] { "JeepOnObj", "JeepTrans", "JeepRigidBody", "JeepAssassinTrans", "OurJCar" } }
 		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile" }.Select(a => new[] { a + "Obj", a, a + "NavAgent" })).ToArray();
 	static Dictionary<string, GameObject> hosts = new Dictionary<string, GameObject>();
 
@@ -185,6 +191,9 @@ public static class Player
 			return o;
 		}
 		string[] together = OneObject.FirstOrDefault(g => g.Contains(field));
+		// An animal's hit box (XColObj, XColTrans, XRigidbody) is the blank child of its object.
+		string[] hitBox = OneObject.FirstOrDefault(g => new[] { "ColObj", "ColTrans", "Rigidbody" }.Any(h => field == g[1] + h));
+		together = together ?? hitBox;
 		string key = together == null ? null : together[0] + Math.Max(index, 0);
 		GameObject go;
 		if (key == null || !hosts.TryGetValue(key, out go))
@@ -193,6 +202,11 @@ public static class Player
 			new GameObject(go.name + "Child").transform.SetParentLocal(go.transform);
 			Engine.Add(go);
 			if (key != null) hosts[key] = go;
+		}
+		if (hitBox != null)
+		{
+			go = go.transform.GetChild(0).gameObject;
+			if (go.GetComponent<Collider>() == null) go.AddComponent<Collider>();
 		}
 		if (t == typeof(GameObject)) return go;
 		if (t == typeof(Transform)) return go.transform;
@@ -207,7 +221,7 @@ public static class Player
 		if (c is Rigidbody)
 		{
 			((Rigidbody)c).isKinematic = true;
-			go.AddComponent<Collider>();
+			if (go.GetComponent<Collider>() == null) go.AddComponent<Collider>();
 		}
 		return c;
 	}
@@ -299,9 +313,22 @@ public static class Player
 		return new Vector3(r.x + r.width / 2 + e.transform.position.x * Screen.width, r.y + r.height / 2 + e.transform.position.y * Screen.height, 0);
 	}
 
+	// As on a device, a touch that begins at the last one's spot within half a second of it is one
+	// more tap (tapCount) of the same finger.
+	static float tapTime;
+	static Vector3 tapAt;
+	static int taps;
+
 	static void Finger(string phase, Vector3 p)
 	{
-		Input.touches.Add(new Touch { p = (TouchPhase)Enum.Parse(typeof(TouchPhase), phase, true), pos = new Vector2(p.x, p.y) });
+		TouchPhase ph = (TouchPhase)Enum.Parse(typeof(TouchPhase), phase, true);
+		if (ph == TouchPhase.Began)
+		{
+			taps = taps > 0 && Time.time - tapTime < 0.5f && Vector3.Distance(tapAt, p) < 1 ? taps + 1 : 1;
+			tapTime = Time.time;
+			tapAt = p;
+		}
+		Input.touches.Add(new Touch { p = ph, pos = new Vector2(p.x, p.y), taps = Math.Max(taps, 1) });
 		// As on a handheld, the touch moves the mouse too (its position and the Mouse X/Y axes).
 		Input.mouse = p;
 		Engine.Frame();

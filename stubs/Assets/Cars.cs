@@ -1,6 +1,7 @@
 // Stand-ins for the vehicle plug-in scripts: the jeep (CarMain, its CarControl input and
 // CarWheel wheels) and the older loop's jeep and bike (JCar, JBike). They drive their object
-// straight by OurAccel and turn it by OurSteer while driving is allowed; no suspension or physics.
+// straight by OurAccel and turn it by OurSteer while driving is allowed (on the PC and Mac builds
+// from the keys' axes), through their rigidbody's velocity when one moves them; no suspension.
 using UnityEngine;
 
 public class CarControl : MonoBehaviour { }
@@ -19,8 +20,14 @@ public class Vehicle : MonoBehaviour
 	// Top speed 20 units a second, turning up to 60 degrees a second.
 	internal void Drive()
 	{
+		if (PCVersion || MacVersion)
+		{
+			OurSteer = Input.GetAxis("Horizontal");
+			OurAccel = Input.GetAxis("Vertical");
+		}
 		transform.rotation = transform.rotation * Quaternion.Euler(0, OurSteer * 60 * Time.deltaTime, 0);
-		transform.Translate(Vector3.forward * OurAccel * 20 * Time.deltaTime);
+		if (rigidbody != null && !rigidbody.isKinematic) rigidbody.velocity = transform.forward * OurAccel * 20;
+		else transform.Translate(Vector3.forward * OurAccel * 20 * Time.deltaTime);
 	}
 }
 
