@@ -421,6 +421,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
         GameEquipItems();
         AnimalsSetUp();
         FadingOut = false;
+        QuestScriptureSetup();
         ScrollQuestCompleteSound.Play();
         ZoomLength = 60;
         ZoomOldLength = 60;
