@@ -188,12 +188,11 @@ public virtual void GasCanSpawn (){
 
 		rndIntNo = UnityEngine.Random.Range (0, 11);
 		
-		// This releases the spot by the can's own slot number rather than by PickUpGasCanActiveNo,
-		// so the index freed can differ from the one marked used.
+		// This releases the spot the can held (PickUpGasCanActiveNo), tent or shack.
 		if (PickUpGasCanIsTent [PickedUpGasCanNo] == true) 
-			TentPickUpPoUsed [PickedUpGasCanNo] = false;
+			TentPickUpPoUsed [PickUpGasCanActiveNo [PickedUpGasCanNo]] = false;
 		else
-			ShackPickUpPoUsed [PickedUpGasCanNo] = false;
+			ShackPickUpPoUsed [PickUpGasCanActiveNo [PickedUpGasCanNo]] = false;
 
 		PickUpGasCanActive [PickedUpGasCanNo] = true;
 		CanRepawnedOk = false;
@@ -260,9 +259,9 @@ public virtual void GunClipSpawn (){
 		rndIntNo = UnityEngine.Random.Range (0, 11);
 		
 		if (PickUpGunClipIsTent [PickedUpGunClipNo] == true) 
-			TentPickUpPoUsed [PickedUpGunClipNo] = false;
+			TentPickUpPoUsed [PickUpGunClipActiveNo [PickedUpGunClipNo]] = false;
 		else
-			ShackPickUpPoUsed [PickedUpGunClipNo] = false;
+			ShackPickUpPoUsed [PickUpGunClipActiveNo [PickedUpGunClipNo]] = false;
 		
 		PickUpGunClipActive [PickedUpGunClipNo] = true;
 		CanRepawnedOk = false;

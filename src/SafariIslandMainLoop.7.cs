@@ -229,7 +229,7 @@ ZebraMakeRun();
 
 for (WiLoop = 0; WiLoop < WildeBeastOnNo; WiLoop++){
 if (Vector3.Distance(WildeBeast[WiLoop].position, RayHit.point) < NearMissDistance)
-if (!ZebraRun[WiLoop] && !ZebraDying[WiLoop] && !ZebraDead[WiLoop]) {
+if (!WildeBeastRun[WiLoop] && !WildeBeastDying[WiLoop] && !WildeBeastDead[WiLoop]) {
 AnimalNo = WiLoop;
 WildeBeastMakeRun();
 }
