@@ -27,6 +27,7 @@ public static class Player
 	{
 		Engine.Reset();
 		placeholders = 0;
+		tapEnd = -1;
 		hosts.Clear();
 		bool backup = args.Contains("--backup");
 		Screen.w = args.Contains("IpadVersion") || args.Contains("PCVersion") || args.Contains("MacVersion") ? 1024 : 480;
@@ -164,9 +165,11 @@ public static class Player
 	}
 
 	// Fields the scene holds on one object (element by element for arrays): the player's object,
-	// its transform, character controller and hips; each animal's object, transform and nav agent.
-	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips" } }
-		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile" }.Select(a => new[] { a + "Obj", a, a + "NavAgent" })).ToArray();
+	// its transform, character controller, hips and the hand gun's aim point; each animal's object,
+	// transform and nav agent; each animal's hit box (its collider object, transform and rigidbody).
+	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips", "FireAssAimTargetTrans" } }
+		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile" }.Select(a => new[] { a + "Obj", a, a + "NavAgent" }))
+		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile", "Scarab" }.Select(a => new[] { a + "ColObj", a + "ColTrans", a + "Rigidbody" })).ToArray();
 	static Dictionary<string, GameObject> hosts = new Dictionary<string, GameObject>();
 
 	// A blank object named after the field, with the component the field needs. Each GUI element
@@ -299,9 +302,18 @@ public static class Player
 		return new Vector3(r.x + r.width / 2 + e.transform.position.x * Screen.width, r.y + r.height / 2 + e.transform.position.y * Screen.height, 0);
 	}
 
+	// As on a handheld, a touch that begins within 0.3 s of the last one's end, near it, counts
+	// one tap more (tapCount).
+	static int taps;
+	static float tapEnd = -1;
+	static Vector3 tapAt;
+
 	static void Finger(string phase, Vector3 p)
 	{
-		Input.touches.Add(new Touch { p = (TouchPhase)Enum.Parse(typeof(TouchPhase), phase, true), pos = new Vector2(p.x, p.y) });
+		TouchPhase ph = (TouchPhase)Enum.Parse(typeof(TouchPhase), phase, true);
+		if (ph == TouchPhase.Began) taps = Time.time - tapEnd <= 0.3f && Vector3.Distance(p, tapAt) < 30 ? taps + 1 : 1;
+		if (ph == TouchPhase.Ended) { tapEnd = Time.time; tapAt = p; }
+		Input.touches.Add(new Touch { p = ph, pos = new Vector2(p.x, p.y), taps = taps });
 		// As on a handheld, the touch moves the mouse too (its position and the Mouse X/Y axes).
 		Input.mouse = p;
 		Engine.Frame();

@@ -54,7 +54,8 @@ namespace UnityEngine
 	{
 		public Rect pixelInset;
 		public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
-		public Texture texture { set { } }
+		internal Texture shown;
+		public Texture texture { set { shown = value; } }
 		internal override Rect ScreenRect() { return pixelInset; }
 	}
 

@@ -230,9 +230,10 @@ namespace UnityEngine
 	{
 		internal TouchPhase p;
 		internal Vector2 pos;
+		internal int taps;
 		public TouchPhase phase { get { return p; } }
 		public Vector2 position { get { return pos; } }
-		public int tapCount { get { return 1; } }
+		public int tapCount { get { return taps; } }
 		public int fingerId { get { return 0; } }
 	}
 

@@ -7,7 +7,8 @@ namespace UnityEngine
 {
 	public class Collider : Component
 	{
-		// An axis-aligned box of this size, centred on the object.
+		// An axis-aligned box of this size, centred on the object. As in Unity, a ray that starts
+		// inside it does not hit it.
 		internal Vector3 size = new Vector3(1, 1, 1);
 
 		internal bool Hit(Vector3 origin, Vector3 dir, out float distance, out Vector3 normal)
@@ -35,9 +36,8 @@ namespace UnityEngine
 				tmax = Math.Min(tmax, t2);
 				if (tmin > tmax) return false;
 			}
-			if (normal.magnitude == 0) normal = -dir;
 			distance = tmin;
-			return true;
+			return normal.magnitude > 0;
 		}
 	}
 
