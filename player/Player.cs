@@ -165,10 +165,12 @@ public static class Player
 	}
 
 	// Fields the scene holds on one object (element by element for arrays): the player's object,
-	// its transform, character controller, hips and the hand gun's aim point; each animal's object,
-	// transform and nav agent; each animal's hit box (its collider object, transform and rigidbody).
-	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips", "FireAssAimTargetTrans" } }
+	// its transform, character controller, hips, the hand gun's aim point and the point the lion and
+	// crocodile attack; each animal's object, transform and nav agent (the crocodile's jaws, each
+	// scarab's look-at point); each animal's hit box (its collider object, transform and rigidbody).
+	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips", "FireAssAimTargetTrans", "LionAttackTransform", "CrocodileAttackTransform" } }
 		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile" }.Select(a => new[] { a + "Obj", a, a + "NavAgent" }))
+		.Concat(new[] { new[] { "CrocodileObj", "CrocodileJawsTransform" }, new[] { "ScarabObj", "ScarabTransform", "ScarabLookAt" } })
 		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile", "Scarab" }.Select(a => new[] { a + "ColObj", a + "ColTrans", a + "Rigidbody" })).ToArray();
 	static Dictionary<string, GameObject> hosts = new Dictionary<string, GameObject>();
 

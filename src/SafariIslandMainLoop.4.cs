@@ -795,6 +795,8 @@ public partial class SafariIslandMainLoop : MonoBehaviour
         QuestComplete = false;
         QuestAnimalsCount = 0;
         HealthBarNo = 100;
+        // The gauge is one pixel a point, so a round after a death starts with it full again.
+        HealthGaugeImage.pixelInset = new Rect(HealthGaugeImage.pixelInset.x, HealthGaugeImage.pixelInset.y, HealthBarNo, HealthGaugeImage.pixelInset.height);
         XpAddValue = 0;
 
         GameCamera.enabled = true;

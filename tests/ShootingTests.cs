@@ -80,4 +80,77 @@ public class ShootingTests
 		Assert.Contains("text XPTextImage \"3%\"", s.Run("screen"));
 		Assert.Contains("AwardsDataAmount3=1", s.Run("prefs"));
 	}
+
+	[Fact]
+	public void PcWalkingOverAGasCanAndAClipPicksThemUpAndTheyRespawnAtFreeSpots()
+	{
+		Session s = new Session("PCVersion");
+		SafariIslandMainLoop r = Play(s, "click");
+		Vector3 p = r.AssassinTransform.position;
+		int can = r.PickUpGasCanActiveNo[0], clip = r.PickUpGunClipActiveNo[1];
+		s.Run("place GasCanTrans0 " + p.x + " 0 " + (p.z + 2) + "\nplace GunClipTrans1 " + p.x + " 0 " + (p.z + 4) + "\nhold w\nframes 120\nrelease w\nframes 1");
+		string shown = s.Run("screen\nprefs");
+		// The cans' count shows in the jeep's HUD.
+		Assert.Equal("x1", r.GasCansNo128Text.text);
+		Assert.Contains("text GunClipNo128Text \"4\"", shown);
+		Assert.Contains("GasCansNo=1", shown);
+		Assert.Contains("GunClipNo=4", shown);
+		// Both are back, at least 65 away; the spots they left are hidden unless drawn again, and
+		// the used flags are the spots the 14 pickups hold.
+		Assert.Equal(r.PickUpGasCanIsTent[0] && r.PickUpGasCanActiveNo[0] == can, r.SupplyTentGasCanObj[can].active);
+		Assert.Equal(r.PickUpGunClipIsTent[1] && r.PickUpGunClipActiveNo[1] == clip, r.SupplyTentGunClipObj[clip].active);
+		Assert.True(r.PickUpGasCanActive[0] && r.PickUpGunClipActive[1]);
+		Assert.True(Vector3.Distance(r.GasCanTrans[0].position, p) >= 65 && Vector3.Distance(r.GunClipTrans[1].position, p) >= 65);
+		bool[] tent = new bool[28], shack = new bool[10];
+		for (int k = 0; k < 7; k++)
+		{
+			(r.PickUpGasCanIsTent[k] ? tent : shack)[r.PickUpGasCanActiveNo[k]] = true;
+			(r.PickUpGunClipIsTent[k] ? tent : shack)[r.PickUpGunClipActiveNo[k]] = true;
+		}
+		Assert.Equal(tent, r.TentPickUpPoUsed.Take(28));
+		Assert.Equal(shack, r.ShackPickUpPoUsed.Take(10));
+	}
+
+	[Fact]
+	public void PcLionAttackLowersHealthAndItsBarKillsThePlayerAndPlayStartsAFreshRound()
+	{
+		Session s = new Session("PCVersion");
+		SafariIslandMainLoop r = Play(s, "click", 7);
+		Assert.Equal(100, r.HealthGaugeImage.pixelInset.width);
+		Vector3 p = r.AssassinTransform.position;
+		// A lion 7 away charges and attacks within 4; each frame within 1.5 costs 75.
+		s.Run("place LionObj " + p.x + " 0 " + (p.z + 7));
+		for (int i = 0; i < 120 && r.HealthBarNo == 100; i++) s.Run("frames 1");
+		Assert.True(r.LionAttack && r.HealthBarNo == 25 && r.HealthGaugeImage.pixelInset.width == 25 && !r.AssassinDie);
+		s.Run("frames 1");
+		Assert.True(r.AssassinDie && r.BloodSplash && r.BloodSplashImage.enabled && r.HealthGaugeImage.pixelInset.width == 0);
+		// The splash grows and fades out, the round ends and the menu is back.
+		s.Run("frames 80");
+		Assert.True(r.MenuScreen && !r.BloodSplashImage.enabled);
+		Assert.Contains("texture MenuPlayButtonImage", s.Run("frames 60\nscreen"));
+		s.Run("click MenuPlayButtonImage\nframes 150");
+		Assert.True(!r.MenuScreen && !r.AssassinDie && r.HealthBarNo == 100 && r.HealthGaugeImage.pixelInset.width == 100);
+	}
+
+	[Fact]
+	public void TouchAnimalsBoughtSpawnAwayWalkFleeAndTheCrocodileAndElephantAttack()
+	{
+		Session s = new Session("IphoneVersion");
+		SafariIslandMainLoop r = Play(s, "tap", Enumerable.Range(1, 11).ToArray());
+		Vector3 p = r.AssassinTransform.position;
+		Transform[] all = { r.Elephant[0], r.Rhino[0], r.Giraffe[0], r.Lioness[0], r.ReedBuck[0], r.Zebra[0], r.WildeBeast[0], r.Lion, r.Crocodile };
+		Vector3[] from = all.Select(t => t.position).ToArray();
+		Assert.All(from, a => Assert.True(Vector3.Distance(a, p) >= 65));
+		s.Run("frames 300");
+		for (int i = 0; i < all.Length; i++) Assert.True(Vector3.Distance(from[i], all[i].position) > 1);
+		// A zebra the player comes within 4 of flees at its run speed.
+		s.Run("place ZebraObj0 " + p.x + " 0 " + (p.z + 3) + "\nframes 60");
+		Assert.True(r.ZebraRun[0] && r.ZebraNavAgent[0].speed == r.ZebraRunSpeed && Vector3.Distance(r.Zebra[0].position, p) > 6);
+		// The crocodile comes at the player and bites (30); an elephant tramples (75).
+		s.Run("place CrocodileObj " + p.x + " 0 " + (p.z + 4));
+		for (int i = 0; i < 300 && r.HealthBarNo == 100; i++) s.Run("frames 1");
+		Assert.True(r.HealthBarNo == 70 && r.HealthGaugeImage.pixelInset.width == 70);
+		s.Run("place CrocodileObj 0 0 0\nplace ElephantObj " + p.x + " 0 " + (p.z + 0.5) + "\nframes 1");
+		Assert.True(r.HealthBarNo == 0 && r.AssassinDie && r.BloodSplash);
+	}
 }
