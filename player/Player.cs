@@ -27,8 +27,8 @@ public static class Player
 	{
 		Engine.Reset();
 		placeholders = 0;
+		tapEnd = -1;
 		hosts.Clear();
-		taps = 0;
 		bool backup = args.Contains("--backup");
 		Screen.w = args.Contains("IpadVersion") || args.Contains("PCVersion") || args.Contains("MacVersion") ? 1024 : 480;
 		Screen.h = Screen.w == 1024 ? 768 : 320;
@@ -169,10 +169,14 @@ public static class Player
 	}
 
 	// Fields the scene holds on one object (element by element for arrays): the player's object,
-	// its transform, character controller and hips; the jeep's driven body (transform, rigidbody,
-	// seat and the older loop's JCar); each animal's object, transform and nav agent.
-	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips" }, new[] { "JeepOnObj", "JeepTrans", "JeepRigidBody", "JeepAssassinTrans", "OurJCar" } }
-		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile" }.Select(a => new[] { a + "Obj", a, a + "NavAgent" })).ToArray();
+	// its transform, character controller, hips, the hand gun's aim point and the point the lion and
+	// crocodile attack; the jeep's driven body (transform, rigidbody, seat and the older loop's JCar);
+	// each animal's object, transform and nav agent (the crocodile's jaws, each scarab's look-at
+	// point); each animal's hit box (its collider object, transform and rigidbody).
+	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips", "FireAssAimTargetTrans", "LionAttackTransform", "CrocodileAttackTransform" }, new[] { "JeepOnObj", "JeepTrans", "JeepRigidBody", "JeepAssassinTrans", "OurJCar" } }
+		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile" }.Select(a => new[] { a + "Obj", a, a + "NavAgent" }))
+		.Concat(new[] { new[] { "CrocodileObj", "CrocodileJawsTransform" }, new[] { "ScarabObj", "ScarabTransform", "ScarabLookAt" } })
+		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile", "Scarab" }.Select(a => new[] { a + "ColObj", a + "ColTrans", a + "Rigidbody" })).ToArray();
 	static Dictionary<string, GameObject> hosts = new Dictionary<string, GameObject>();
 
 	// A blank object named after the field, with the component the field needs. Each GUI element
@@ -191,9 +195,6 @@ public static class Player
 			return o;
 		}
 		string[] together = OneObject.FirstOrDefault(g => g.Contains(field));
-		// An animal's hit box (XColObj, XColTrans, XRigidbody) is the blank child of its object.
-		string[] hitBox = OneObject.FirstOrDefault(g => new[] { "ColObj", "ColTrans", "Rigidbody" }.Any(h => field == g[1] + h));
-		together = together ?? hitBox;
 		string key = together == null ? null : together[0] + Math.Max(index, 0);
 		GameObject go;
 		if (key == null || !hosts.TryGetValue(key, out go))
@@ -203,11 +204,8 @@ public static class Player
 			Engine.Add(go);
 			if (key != null) hosts[key] = go;
 		}
-		if (hitBox != null)
-		{
-			go = go.transform.GetChild(0).gameObject;
-			if (go.GetComponent<Collider>() == null) go.AddComponent<Collider>();
-		}
+		// A hit box has its collider also where the script holds no rigidbody for it (the older loop).
+		if (together != null && together[0].EndsWith("ColObj") && go.GetComponent<Collider>() == null) go.AddComponent<Collider>();
 		if (t == typeof(GameObject)) return go;
 		if (t == typeof(Transform)) return go.transform;
 		Component c = go.AddComponent(t);
@@ -313,22 +311,18 @@ public static class Player
 		return new Vector3(r.x + r.width / 2 + e.transform.position.x * Screen.width, r.y + r.height / 2 + e.transform.position.y * Screen.height, 0);
 	}
 
-	// As on a device, a touch that begins at the last one's spot within half a second of it is one
-	// more tap (tapCount) of the same finger.
-	static float tapTime;
-	static Vector3 tapAt;
+	// As on a handheld, a touch that begins within 0.3 s of the last one's end, near it, counts
+	// one tap more (tapCount).
 	static int taps;
+	static float tapEnd = -1;
+	static Vector3 tapAt;
 
 	static void Finger(string phase, Vector3 p)
 	{
 		TouchPhase ph = (TouchPhase)Enum.Parse(typeof(TouchPhase), phase, true);
-		if (ph == TouchPhase.Began)
-		{
-			taps = taps > 0 && Time.time - tapTime < 0.5f && Vector3.Distance(tapAt, p) < 1 ? taps + 1 : 1;
-			tapTime = Time.time;
-			tapAt = p;
-		}
-		Input.touches.Add(new Touch { p = ph, pos = new Vector2(p.x, p.y), taps = Math.Max(taps, 1) });
+		if (ph == TouchPhase.Began) taps = Time.time - tapEnd <= 0.3f && Vector3.Distance(p, tapAt) < 30 ? taps + 1 : 1;
+		if (ph == TouchPhase.Ended) { tapEnd = Time.time; tapAt = p; }
+		Input.touches.Add(new Touch { p = ph, pos = new Vector2(p.x, p.y), taps = taps });
 		// As on a handheld, the touch moves the mouse too (its position and the Mouse X/Y axes).
 		Input.mouse = p;
 		Engine.Frame();

@@ -102,28 +102,37 @@ public class BackupTests
 		Assert.True(!r.ScrollMapShow && r.AssassinCanRun);
 	}
 
+	// Places a hit box where the sight points, 12 ahead, and an animal's object on the ground under it.
+	static string Aim(AssassinMainLoopBackUp r, GameObject animal, string hitBox)
+	{
+		Vector3 at = r.cam.position + r.cam.forward * 12;
+		return "place " + animal.name + " " + at.x + " 0 " + at.z + "\nplace " + hitBox + " " + at.x + " " + at.y + " " + at.z + "\nframes 1\n";
+	}
+
 	[Fact]
 	public void HandGunFiresThroughTheWeaponAndThreeHitsKillTheReedbuckForXp()
 	{
 		Session s = new Session("PCVersion", "--backup");
 		AssassinMainLoopBackUp r = Play(s, "click");
-		// The gun's aim point sits at the camera, the reedbuck 10 ahead in its line of fire.
-		Vector3 c = r.cam.position;
-		string muzzle = "place FireAssAimTargetTrans " + c.x + " " + c.y + " " + c.z + "\n";
-		string reedbuck = "place " + r.ReedBuck[0].gameObject.name + " " + c.x + " " + c.y + " " + (c.z + 10) + "\n";
-		s.Run(muzzle + reedbuck + "click 600 400");
+		s.Run("mouse 600 400\nframes 1");
+		s.Run(Aim(r, r.ReedBuck[0].gameObject, "ReedBuckColObj0") + "click 600 400");
 		Assert.True(r.ReedBuckRun[0] && r.ReedBuckHitCount[0] == 1 && r.OurWeaponStateController.bullets == 6 && r.GunBulletsNo == 6);
-		s.Run(reedbuck + "click 600 400\n" + reedbuck + "click 600 400");
+		s.Run("click 600 400\nclick 600 400");
 		Assert.True(r.ReedBuckDying[0] && !r.ReedBuckColObj[0].active && r.QuestReedBuckNo == 0);
 		// The quest's only quarry: its 100 XP levels up, then the kill's 1 XP is on the new bar.
 		Assert.True(r.XPLevelNo == 2 && r.XPBarNo == 1 && r.XPTextImage.text == "1%" && PlayerPrefs.GetInt("SungaAmount") == 1);
 		Assert.Equal(4, PlayerPrefs.GetInt("GunBulletsNo"));
 
-		// On a phone the fire button shoots. The shot lands at the player's feet (the aim point's
-		// placeholder is there), by the zebra and the wildebeest: a near miss startles both.
+		// On a phone the fire button shoots. A shot into a rock 12 ahead lands within 15 of the zebra
+		// and the wildebeest (hidden where the scene holds them, at the player's start): the near
+		// miss startles both, the zebra running first does not hold the wildebeest back.
 		s.Start("IphoneVersion", "--backup");
 		r = Play(s, "tap");
-		s.Run("tap GunClipImage");
+		GameObject rock = new GameObject("Rock");
+		rock.AddComponent<Collider>();
+		Engine.Add(rock);
+		Vector3 at = r.cam.position + r.cam.forward * 12;
+		s.Run("place Rock " + at.x + " " + at.y + " " + at.z + "\nframes 1\ntap GunClipImage");
 		Assert.True(r.GunBulletsNo == 6 && r.ZebraRun[0] && r.WildeBeastRun[0]);
 	}
 
@@ -149,13 +158,13 @@ public class BackupTests
 		s.Run("hold w\nframes 30\nrelease w");
 		Assert.Equal(30, r.GameCamera.fieldOfView);
 		// A click fires a round from the camera; the next shot's ray follows it and hits the
-		// reedbuck standing in its path.
+		// reedbuck's hit box standing in its path.
 		Vector3 c = r.CameraTransform.position;
-		string reedbuck = "place " + r.ReedBuck[0].gameObject.name + " " + c.x + " " + c.y + " " + (c.z + 20) + "\n";
+		string reedbuck = "place ReedBuckColObj0 " + c.x + " " + c.y + " " + (c.z + 20) + "\n";
 		s.Run(reedbuck + "click 600 400");
 		Assert.True(r.RifleBulletFire && r.RifleBulletObj.active && !r.GameCamera.enabled && r.RifleFireSound.isPlaying);
 		Assert.True(r.JeepRifleBulletsNo == 2 && r.RifleBullet[2].enabled && !r.RifleBullet[3].enabled && r.ReedBuckHitCount[0] == 0);
-		s.Run("frames 40\n" + reedbuck + "click 600 400");
+		s.Run("frames 40\nclick 600 400");
 		Assert.True(r.JeepRifleBulletsNo == 1 && r.ReedBuckHitCount[0] == 1 && r.ReedBuckRun[0]);
 
 		// On a phone: the joystick backs into the jeep, the zoom icon raises the scope, the zoom
