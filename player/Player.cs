@@ -65,6 +65,17 @@ public static class Player
 				// phone's 64 px knob at the screen's corner, the iPad's 128 px one above it.
 				((GUITexture)round.GetField("JoystickImage").GetValue(r)).pixelInset = new Rect(0, 0, 64, 64);
 				((GUITexture)round.GetField("Joystick128Image").GetValue(r)).pixelInset = new Rect(0, 256, 128, 128);
+				// The jeep stands on ground that is not here, so its body has no gravity. Points on it
+				// ride with it: the seat, the exit by the door (within the 2 units that get the player
+				// in), and the camera's target and the rifle's focus above it, clear of its hit box.
+				Transform jeep = (Transform)round.GetField("JeepTrans").GetValue(r);
+				jeep.rigidbody.useGravity = false;
+				foreach (var p in new[] { Tuple.Create("JeepAssassinTrans", 0f, 0f), Tuple.Create("JeepAssassinExitTrans", -1.5f, 0f), Tuple.Create("SmoothFollowJeepTarget", 0f, 2f), Tuple.Create("CameraRifleFocusTransform", 0f, 2f) })
+				{
+					Transform t = (Transform)round.GetField(p.Item1).GetValue(r);
+					t.SetParentLocal(jeep);
+					t.localPosition = new Vector3(p.Item2, p.Item3, 0);
+				}
 				// Its GUI starts hidden too: the round shows its HUD itself.
 				foreach (FieldInfo f in round.GetFields())
 					foreach (GUIElement e in (f.GetValue(r) as System.Array ?? new[] { f.GetValue(r) }).OfType<GUIElement>()) e.enabled = false;
@@ -152,10 +163,11 @@ public static class Player
 				System.Array a = (System.Array)f.GetValue(c) ?? System.Array.CreateInstance(t.GetElementType(), 0);
 				for (int i = 0; i < a.Length; i++)
 					if (a.GetValue(i) == null) a.SetValue(Placeholder(t.GetElementType(), f.Name, i), i);
-				// Spawn points stand 50 apart in a row, so that a draw for one far from the player
-				// or from an animal finds one.
-				if (f.Name.Contains("Spawn") && t.GetElementType() == typeof(Transform))
-					for (int i = 0; i < a.Length; i++) ((Transform)a.GetValue(i)).position = new Vector3(50 * i, 0, 0);
+				// Spawn points stand 50 apart in a row, and pick-up spots in a row 25 beside it, so
+				// that a draw for one far from the player or from an animal finds one.
+				bool pickUp = f.Name.Contains("CanTrans") || f.Name.Contains("ClipTrans");
+				if ((f.Name.Contains("Spawn") || pickUp) && t.GetElementType() == typeof(Transform))
+					for (int i = 0; i < a.Length; i++) ((Transform)a.GetValue(i)).position = new Vector3(50 * i, 0, pickUp ? 25 : 0);
 				f.SetValue(c, a);
 			}
 			else if (typeof(UnityEngine.Object).IsAssignableFrom(t) && f.GetValue(c) == null)
@@ -164,8 +176,11 @@ public static class Player
 	}
 
 	// Fields the scene holds on one object (element by element for arrays): the player's object,
-	// its transform, character controller and hips; each animal's object, transform and nav agent.
-	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips" } }
+	// its transform, character controller and hips; the jeep's object, transform, rigidbody and car;
+	// the game's camera (the one the jeep's follow and the rifle's scope move and fire from); the
+	// rifle's bullet and its camera; each animal's object, transform and nav agent.
+	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips" }, new[] { "JeepObj", "JeepTrans", "JeepRigidBody", "OurCar" },
+		new[] { "GameCamera", "cam", "CameraTransform", "SmoothFollowCameraTransform" }, new[] { "RifleBulletObj", "RifleBulletTransform", "RifleBulletCamera" } }
 		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile" }.Select(a => new[] { a + "Obj", a, a + "NavAgent" })).ToArray();
 	static Dictionary<string, GameObject> hosts = new Dictionary<string, GameObject>();
 

@@ -24,14 +24,34 @@ public class Vehicle : MonoBehaviour
 	}
 }
 
+// The jeep's input: the game sends it once with the handbrake set or released; from then on it
+// sends its input every frame, on the desktop from the keys (Horizontal, Vertical), on a handheld
+// from the OurSteer and OurAccel the game gives it. Driving moves the jeep by its rigidbody's
+// velocity, so the game reads the jeep's speed there; the handbrake stops it, and a kinematic
+// body stays put.
 public class CarMain : Vehicle
 {
 	public bool CanJeepDrive;
 	public float handbrakeValue;
+	CarControl car;
+
+	public virtual void Update()
+	{
+		if (car != null) SendInput(car);
+	}
 
 	public virtual void SendInput(CarControl control)
 	{
-		if (CanJeepDrive && handbrakeValue == 0) Drive();
+		car = control;
+		if (PCVersion || MacVersion)
+		{
+			OurSteer = Input.GetAxis("Horizontal");
+			OurAccel = Input.GetAxis("Vertical");
+		}
+		if (!CanJeepDrive || handbrakeValue != 0 || rigidbody.isKinematic) { rigidbody.velocity = Vector3.zero; return; }
+		// It turns as it moves, up to 60 degrees a second at top speed.
+		transform.rotation = transform.rotation * Quaternion.Euler(0, OurSteer * OurAccel * 60 * Time.deltaTime, 0);
+		rigidbody.velocity = transform.forward * OurAccel * 20;
 	}
 }
 
