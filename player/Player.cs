@@ -63,13 +63,23 @@ public static class Player
 			{
 				Component r = Make(round, "SafariMainLoop");
 				// The jeep is parked 10 behind the older loop's player (who starts where the scene
-				// puts him); no terrain holds its body up, so it has no gravity.
+				// puts him).
 				((Transform)round.GetField("JeepTrans").GetValue(r)).position = new Vector3(0, 0, -10);
-				((Rigidbody)round.GetField("JeepRigidBody").GetValue(r)).useGravity = false;
 				// The joystick knobs rest in the middle of the range the game clamps a drag to: the
 				// phone's 64 px knob at the screen's corner, the iPad's 128 px one above it.
 				((GUITexture)round.GetField("JoystickImage").GetValue(r)).pixelInset = new Rect(0, 0, 64, 64);
 				((GUITexture)round.GetField("Joystick128Image").GetValue(r)).pixelInset = new Rect(0, 256, 128, 128);
+				// The jeep stands on ground that is not here, so its body has no gravity. Points on it
+				// ride with it: the seat, the exit by the door (within the 2 units that get the player
+				// in), and the camera's target and the rifle's focus above it, clear of its hit box.
+				Transform jeep = (Transform)round.GetField("JeepTrans").GetValue(r);
+				jeep.rigidbody.useGravity = false;
+				foreach (var p in new[] { Tuple.Create("JeepAssassinTrans", 0f, 0f), Tuple.Create("JeepAssassinExitTrans", -1.5f, 0f), Tuple.Create("SmoothFollowJeepTarget", 0f, 2f), Tuple.Create("CameraRifleFocusTransform", 0f, 2f) })
+				{
+					Transform t = (Transform)round.GetField(p.Item1).GetValue(r);
+					t.SetParentLocal(jeep);
+					t.localPosition = new Vector3(p.Item2, p.Item3, 0);
+				}
 				// Its GUI starts hidden too: the round shows its HUD itself.
 				foreach (FieldInfo f in round.GetFields())
 					foreach (GUIElement e in (f.GetValue(r) as System.Array ?? new[] { f.GetValue(r) }).OfType<GUIElement>()) e.enabled = false;
@@ -157,10 +167,11 @@ public static class Player
 				System.Array a = (System.Array)f.GetValue(c) ?? System.Array.CreateInstance(t.GetElementType(), 0);
 				for (int i = 0; i < a.Length; i++)
 					if (a.GetValue(i) == null) a.SetValue(Placeholder(t.GetElementType(), f.Name, i), i);
-				// Spawn points stand 50 apart in a row, so that a draw for one far from the player
-				// or from an animal finds one.
-				if (f.Name.Contains("Spawn") && t.GetElementType() == typeof(Transform))
-					for (int i = 0; i < a.Length; i++) ((Transform)a.GetValue(i)).position = new Vector3(50 * i, 0, 0);
+				// Spawn points stand 50 apart in a row, and pick-up spots in a row 25 beside it, so
+				// that a draw for one far from the player or from an animal finds one.
+				bool pickUp = f.Name.Contains("CanTrans") || f.Name.Contains("ClipTrans");
+				if ((f.Name.Contains("Spawn") || pickUp) && t.GetElementType() == typeof(Transform))
+					for (int i = 0; i < a.Length; i++) ((Transform)a.GetValue(i)).position = new Vector3(50 * i, 0, pickUp ? 25 : 0);
 				f.SetValue(c, a);
 			}
 			else if (typeof(UnityEngine.Object).IsAssignableFrom(t) && f.GetValue(c) == null)
@@ -170,10 +181,12 @@ public static class Player
 
 	// Fields the scene holds on one object (element by element for arrays): the player's object,
 	// its transform, character controller, hips, the hand gun's aim point and the point the lion and
-	// crocodile attack; the jeep's driven body (transform, rigidbody, seat and the older loop's JCar);
-	// each animal's object, transform and nav agent (the crocodile's jaws, each scarab's look-at
-	// point); each animal's hit box (its collider object, transform and rigidbody).
-	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips", "FireAssAimTargetTrans", "LionAttackTransform", "CrocodileAttackTransform" }, new[] { "JeepOnObj", "JeepTrans", "JeepRigidBody", "JeepAssassinTrans", "OurJCar" } }
+	// crocodile attack; the driven jeep (its object, transform, rigidbody and car script); the game's camera
+	// (the one the jeep's follow and the rifle's scope move and fire from); the rifle's bullet and
+	// its camera; each animal's object, transform and nav agent (the crocodile's jaws, each scarab's
+	// look-at point); each animal's hit box (its collider object, transform and rigidbody).
+	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips", "FireAssAimTargetTrans", "LionAttackTransform", "CrocodileAttackTransform" },
+		new[] { "JeepOnObj", "JeepTrans", "JeepRigidBody", "OurCar", "OurJCar" }, new[] { "GameCamera", "cam", "CameraTransform", "SmoothFollowCameraTransform" }, new[] { "RifleBulletObj", "RifleBulletTransform", "RifleBulletCamera" } }
 		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile" }.Select(a => new[] { a + "Obj", a, a + "NavAgent" }))
 		.Concat(new[] { new[] { "CrocodileObj", "CrocodileJawsTransform" }, new[] { "ScarabObj", "ScarabTransform", "ScarabLookAt" } })
 		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile", "Scarab" }.Select(a => new[] { a + "ColObj", a + "ColTrans", a + "Rigidbody" })).ToArray();
