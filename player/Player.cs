@@ -65,6 +65,9 @@ public static class Player
 				// phone's 64 px knob at the screen's corner, the iPad's 128 px one above it.
 				((GUITexture)round.GetField("JoystickImage").GetValue(r)).pixelInset = new Rect(0, 0, 64, 64);
 				((GUITexture)round.GetField("Joystick128Image").GetValue(r)).pixelInset = new Rect(0, 256, 128, 128);
+				// The inspector's quests: tier N of each animal's quest is worth 10N XP.
+				foreach (FieldInfo f in round.GetFields().Where(f => f.Name.StartsWith("Quest") && f.Name.EndsWith("XPValue")))
+					f.SetValue(r, 10 * (f.Name[f.Name.Length - 8] - '0'));
 				// Its GUI starts hidden too: the round shows its HUD itself.
 				foreach (FieldInfo f in round.GetFields())
 					foreach (GUIElement e in (f.GetValue(r) as System.Array ?? new[] { f.GetValue(r) }).OfType<GUIElement>()) e.enabled = false;
@@ -153,9 +156,9 @@ public static class Player
 				for (int i = 0; i < a.Length; i++)
 					if (a.GetValue(i) == null) a.SetValue(Placeholder(t.GetElementType(), f.Name, i), i);
 				// Spawn points stand 50 apart in a row, so that a draw for one far from the player
-				// or from an animal finds one.
-				if (f.Name.Contains("Spawn") && t.GetElementType() == typeof(Transform))
-					for (int i = 0; i < a.Length; i++) ((Transform)a.GetValue(i)).position = new Vector3(50 * i, 0, 0);
+				// or from an animal finds one; the quest scrolls' places likewise, in a row 25 beside.
+				if ((f.Name.Contains("Spawn") || f.Name.Contains("QuestPlace")) && t.GetElementType() == typeof(Transform))
+					for (int i = 0; i < a.Length; i++) ((Transform)a.GetValue(i)).position = new Vector3(50 * i, 0, f.Name.Contains("Spawn") ? 0 : 25);
 				f.SetValue(c, a);
 			}
 			else if (typeof(UnityEngine.Object).IsAssignableFrom(t) && f.GetValue(c) == null)
