@@ -333,13 +333,13 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Kills are counted in award slot 12 and saved at once to PlayerPrefs. The quest count never
+	/// Kills are counted in award slot 11 and saved at once to PlayerPrefs. The quest count never
 	/// drops below 0.
 	/// </summary>
 	public virtual void CrocodileDie()
 	{
-		GetAwardsData[12] = GetAwardsData[12] + 1;
-		PlayerPrefs.SetInt("AwardsDataAmount12", GetAwardsData[12]);
+		GetAwardsData[11] = GetAwardsData[11] + 1;
+		PlayerPrefs.SetInt("AwardsDataAmount11", GetAwardsData[11]);
 		CrocodileAnimation.CrossFade("CrocodileDie");
 		CrocodileDying = true;
 		if (!CrocodileDieSound.isPlaying)
