@@ -5,7 +5,7 @@ using Xunit;
 public class RoundTests
 {
 	// From the loader through the menu's Play into a faded-in round, with a zebra herd bought.
-	static SafariIslandMainLoop Play(Session s, string press)
+	internal static SafariIslandMainLoop Play(Session s, string press)
 	{
 		PlayerPrefs.SetInt("ShopSQBought8", 1);
 		s.Run("frames 30\n" + press + " MenuPlayButtonImage");
