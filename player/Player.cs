@@ -80,6 +80,9 @@ public static class Player
 					t.SetParentLocal(jeep);
 					t.localPosition = new Vector3(p.Item2, p.Item3, 0);
 				}
+				// The inspector's quests: tier N of each animal's quest is worth 10N XP.
+				foreach (FieldInfo f in round.GetFields().Where(f => f.Name.StartsWith("Quest") && f.Name.EndsWith("XPValue")))
+					f.SetValue(r, 10 * (f.Name[f.Name.Length - 8] - '0'));
 				// Its GUI starts hidden too: the round shows its HUD itself.
 				foreach (FieldInfo f in round.GetFields())
 					foreach (GUIElement e in (f.GetValue(r) as System.Array ?? new[] { f.GetValue(r) }).OfType<GUIElement>()) e.enabled = false;
@@ -167,11 +170,12 @@ public static class Player
 				System.Array a = (System.Array)f.GetValue(c) ?? System.Array.CreateInstance(t.GetElementType(), 0);
 				for (int i = 0; i < a.Length; i++)
 					if (a.GetValue(i) == null) a.SetValue(Placeholder(t.GetElementType(), f.Name, i), i);
-				// Spawn points stand 50 apart in a row, and pick-up spots in a row 25 beside it, so
-				// that a draw for one far from the player or from an animal finds one.
-				bool pickUp = f.Name.Contains("CanTrans") || f.Name.Contains("ClipTrans");
-				if ((f.Name.Contains("Spawn") || pickUp) && t.GetElementType() == typeof(Transform))
-					for (int i = 0; i < a.Length; i++) ((Transform)a.GetValue(i)).position = new Vector3(50 * i, 0, pickUp ? 25 : 0);
+				// Spawn points stand 50 apart in a row, pick-up spots in a row 25 beside it and the quest
+				// scrolls' places in a row 25 on its other side, so that a draw for one far from the
+				// player or from an animal finds one.
+				bool pickUp = f.Name.Contains("CanTrans") || f.Name.Contains("ClipTrans"), quest = f.Name.Contains("QuestPlace");
+				if ((f.Name.Contains("Spawn") || pickUp || quest) && t.GetElementType() == typeof(Transform))
+					for (int i = 0; i < a.Length; i++) ((Transform)a.GetValue(i)).position = new Vector3(50 * i, 0, pickUp ? 25 : quest ? -25 : 0);
 				f.SetValue(c, a);
 			}
 			else if (typeof(UnityEngine.Object).IsAssignableFrom(t) && f.GetValue(c) == null)
