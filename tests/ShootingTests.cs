@@ -82,6 +82,19 @@ public class ShootingTests
 	}
 
 	[Fact]
+	public void PcOneShotAtAMonkeysColliderKillsIt()
+	{
+		Session s = new Session("PCVersion");
+		SafariIslandMainLoop r = Play(s, "click", 9);
+		s.Run("mouse 512 384\nframes 2");
+		Vector3 at = r.cam.position + r.cam.forward * 12;
+		// Monkeys are matched by their collider's transform, and one hit kills.
+		s.Run("place MonkeyColObj0 " + at.x + " " + at.y + " " + at.z + "\nframes 1\nclick 512 384\nframes 5");
+		Assert.True(r.MonkeyDying[0]);
+		Assert.Contains("AwardsDataAmount9=1", s.Run("prefs"));
+	}
+
+	[Fact]
 	public void PcWalkingOverAGasCanAndAClipPicksThemUpAndTheyRespawnAtFreeSpots()
 	{
 		Session s = new Session("PCVersion");
