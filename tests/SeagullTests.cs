@@ -68,27 +68,20 @@ public class SeagullTests
 	public void AShotGullStopsFallsGoesQuietAndIsGoneTwoSecondsLaterAMissLeavesItFlying()
 	{
 		Session s = Play();
-		// The round (SafariIslandMainLoop) is not built yet: its weapon placeholder and main loop
-		// object are not in the scene, so the test makes them.
-		if (GameObject.Find("OurWeaponStateController") == null)
-		{
-			GameObject weapon = new GameObject("OurWeaponStateController");
-			weapon.AddComponent<WeaponStateController>();
-			Engine.Add(weapon);
-			if (GameObject.Find("SafariMainLoop") == null) Engine.Add(new GameObject("SafariMainLoop"));
-		}
+		// The shot is the weapon's: a click fires it along its own forward (+z) line.
+		s.Run("frames 60\nmouse 512 384\nframes 1");
 		Transform gull = Gull(2);
 		Animation anim = gull.GetChild(0).gameObject.animation;
 		Vector3 p = gull.position;
-		s.Run("place OurWeaponStateController " + (p.x + 3) + " " + p.y + " " + (p.z - 20) + "\nsend OurWeaponStateController Fire\nframes 1");
+		s.Run("place OurWeaponStateController " + (p.x + 3) + " " + p.y + " " + (p.z - 20) + "\nclick 512 384");
 		Assert.NotEqual(p, gull.position);
 		Assert.True(anim.IsPlaying("fly"));
 		Assert.Equal(3, Core.BirdOnScene);
 		p = gull.position;
-		s.Run("place OurWeaponStateController " + p.x + " " + p.y + " " + (p.z - 20) + "\nsend OurWeaponStateController Fire");
+		s.Run("place OurWeaponStateController " + p.x + " " + p.y + " " + (p.z - 20) + "\nclick 512 384");
 		Assert.Equal(2, Core.BirdOnScene);
 		Assert.False(anim.isPlaying);
-		for (int frame = 0; frame < 119; frame++)
+		for (int frame = 0; frame < 118; frame++)
 		{
 			s.Run("frames 1");
 			Assert.Equal(p.x, gull.position.x, 3);

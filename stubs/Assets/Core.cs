@@ -8,7 +8,7 @@ public class Core : MonoBehaviour
 {
 	public static Array waypointList;
 	public static int BirdOnScene;
-	public Transform[] waypointGroups;
+	internal Transform[] waypointGroups;
 
 	public virtual void Awake()
 	{

@@ -10,7 +10,7 @@ public class WeaponStateController : MonoBehaviour
 	public bool BePaused;
 	public bool GameStartSkipFire;
 	public int bullets = 7;
-	public bool OutOfAmmo;
+	bool OutOfAmmo;
 
 	public virtual void Fire()
 	{

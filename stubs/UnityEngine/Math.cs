@@ -193,7 +193,8 @@ namespace UnityEngine
 
 	public struct Color
 	{
-		public float r, g, b, a;
+		internal float r, g, b;
+		public float a;
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 	}
 

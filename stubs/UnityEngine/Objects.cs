@@ -10,7 +10,7 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name;
+		internal string name;
 		internal float destroyAt = -1;
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
@@ -48,9 +48,9 @@ namespace UnityEngine
 		internal bool activeSelf = true;
 		internal string tag = "Untagged";
 		public int layer;
-		public Transform transform;
+		public Transform transform { get; private set; }
 
-		public GameObject(string name)
+		internal GameObject(string name)
 		{
 			this.name = name;
 			transform = new Transform();
