@@ -62,17 +62,16 @@ public static class Player
 			if (round != null)
 			{
 				Component r = Make(round, "SafariMainLoop");
-				// The jeep is parked 10 behind the older loop's player (who starts where the scene
-				// puts him).
-				((Transform)round.GetField("JeepTrans").GetValue(r)).position = new Vector3(0, 0, -10);
 				// The joystick knobs rest in the middle of the range the game clamps a drag to: the
 				// phone's 64 px knob at the screen's corner, the iPad's 128 px one above it.
 				((GUITexture)round.GetField("JoystickImage").GetValue(r)).pixelInset = new Rect(0, 0, 64, 64);
 				((GUITexture)round.GetField("Joystick128Image").GetValue(r)).pixelInset = new Rect(0, 256, 128, 128);
-				// The jeep stands on ground that is not here, so its body has no gravity. Points on it
+				// The jeep is parked 10 behind the older loop's player (who starts where the scene
+				// puts him), on ground that is not here, so its body has no gravity. Points on it
 				// ride with it: the seat, the exit by the door (within the 2 units that get the player
 				// in), and the camera's target and the rifle's focus above it, clear of its hit box.
 				Transform jeep = (Transform)round.GetField("JeepTrans").GetValue(r);
+				jeep.position = new Vector3(0, 0, -10);
 				jeep.rigidbody.useGravity = false;
 				foreach (var p in new[] { Tuple.Create("JeepAssassinTrans", 0f, 0f), Tuple.Create("JeepAssassinExitTrans", -1.5f, 0f), Tuple.Create("SmoothFollowJeepTarget", 0f, 2f), Tuple.Create("CameraRifleFocusTransform", 0f, 2f) })
 				{
