@@ -142,6 +142,14 @@ public static class Player
 		Engine.Add(go);
 		Component c = go.AddComponent(type);
 		Fill(c);
+		// Each hit box rides on its animal, at its centre.
+		GameObject animal;
+		foreach (KeyValuePair<string, GameObject> h in hosts.Where(h => h.Key.Contains("ColObj")))
+			if (hosts.TryGetValue(h.Key.Replace("ColObj", "Obj"), out animal))
+			{
+				h.Value.transform.SetParentLocal(animal.transform);
+				h.Value.transform.localPosition = Vector3.zero;
+			}
 		return c;
 	}
 
@@ -190,7 +198,7 @@ public static class Player
 	// look-at point); each animal's hit box (its collider object, transform and rigidbody).
 	static readonly string[][] OneObject = new[] { new[] { "AssassinObj", "AssassinTransform", "OurCharacterController", "AssassinHips", "FireAssAimTargetTrans", "LionAttackTransform", "CrocodileAttackTransform" },
 		new[] { "JeepOnObj", "JeepTrans", "JeepRigidBody", "OurCar", "OurJCar" }, new[] { "GameCamera", "cam", "CameraTransform", "SmoothFollowCameraTransform" }, new[] { "RifleBulletObj", "RifleBulletTransform", "RifleBulletCamera" } }
-		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile" }.Select(a => new[] { a + "Obj", a, a + "NavAgent" }))
+		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile", "Monkey", "Meerkat" }.Select(a => new[] { a + "Obj", a, a + "NavAgent" }))
 		.Concat(new[] { new[] { "CrocodileObj", "CrocodileJawsTransform" }, new[] { "ScarabObj", "ScarabTransform", "ScarabLookAt" } })
 		.Concat(new[] { "Elephant", "Rhino", "Giraffe", "Lioness", "ReedBuck", "Zebra", "WildeBeast", "Lion", "Crocodile", "Scarab", "Monkey", "Meerkat" }.Select(a => new[] { a + "ColObj", a + "ColTrans", a + "Rigidbody" })).ToArray();
 	static Dictionary<string, GameObject> hosts = new Dictionary<string, GameObject>();
@@ -281,12 +289,14 @@ public static class Player
 				Finger("ended", Point(w, 1));
 				break;
 			case "send":
-				GameObject.Find(w[1]).SendMessage(w[2], w.Length > 3 ? w[3] : null);
-				break;
 			case "place":
-				GameObject.Find(w[1]).transform.position = new Vector3(F(w[2]), F(w[3]), F(w[4]));
+				GameObject named = GameObject.Find(w[1]);
+				if (named == null) o.WriteLine(w[1] + " not found");
+				else if (w[0] == "send") named.SendMessage(w[2], w.Length > 3 ? w[3] : null);
+				else named.transform.position = new Vector3(F(w[2]), F(w[3]), F(w[4]));
 				break;
 			case "screen":
+				o.WriteLine("screen " + Screen.width + "x" + Screen.height + " cursor " + (Screen.cursor ? "shown" : "hidden"));
 				foreach (GUIElement e in Engine.objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<GUIElement>()
 					.Where(e => e.enabled).OrderBy(e => e.name, StringComparer.Ordinal))
 				{

@@ -839,6 +839,8 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 			FadeInOut();
 			return;
 		}
+		PickUpCheck();
+		RifleFire();
 		Jeep();
 		ElephantUpdate();
 		GiraffeUpdate();

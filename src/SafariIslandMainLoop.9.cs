@@ -504,9 +504,11 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		Quest1_1SmText.text = ("0"+ QuestTextStr);
 		
 		// Small screens have separate text fields that need their own copy of the level and XP text.
-		QuestStoryLevelSmText.text = QuestStoryLevelText.text;
 		if (IphoneVersion || OurScreenWidth == 480)
-		QuestStoryXPSmText.text = QuestStoryXPText.text;
+		{
+			QuestStoryLevelSmText.text = QuestStoryLevelText.text;
+			QuestStoryXPSmText.text = QuestStoryXPText.text;
+		}
 	}
 	
 	

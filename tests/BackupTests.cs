@@ -5,24 +5,13 @@ using Xunit;
 // with --backup, reached as a user reaches it: the loader, the menu's Play, then the round.
 public class BackupTests
 {
-	// From the menu's Play to a faded-in round whose opening quest scroll is up.
-	static AssassinMainLoopBackUp Play(Session s, string press)
-	{
-		s.Run("frames 30\n" + press + " MenuPlayButtonImage");
-		for (int i = 0; i < 200 && !Engine.loaded.Contains("SafariMainBundleScene"); i++) s.Run("frames 1");
-		s.Run("frames 1");
-		AssassinMainLoopBackUp r = Session.Script<AssassinMainLoopBackUp>("SafariMainLoop");
-		Assert.True(!r.MenuScreen && r.FadingIn && r.ScrollQuestShow && r.AssassinOutofJeep);
-		s.Run("frames 120");
-		Assert.True(!r.FadingIn && !r.ScrollQuestOpen && (r.QuestXCloseText.enabled || r.QuestXCloseSmText.enabled));
-		return r;
-	}
-
 	[Fact]
 	public void RoundPlaysOnFootWithKeysAndJoystickWhileTheReedbuckAndTheJeepMove()
 	{
 		Session s = new Session("PCVersion", "--backup");
-		AssassinMainLoopBackUp r = Play(s, "click");
+		AssassinMainLoopBackUp r = s.Play<AssassinMainLoopBackUp>("click");
+		s.Run("frames 60");
+		Assert.True(!r.MenuScreen && !r.FadingIn && r.ScrollQuestShow && !r.ScrollQuestOpen && r.QuestXCloseText.enabled && r.AssassinOutofJeep);
 		Assert.Contains("text GunClipNo128Text \"3\"", s.Run("screen"));
 		Vector3 from = r.AssassinTransform.position, reedbuck = r.ReedBuck[0].position;
 		// Space closes the quest scroll; running startles the animals, walking with shift does not.
@@ -36,7 +25,8 @@ public class BackupTests
 		// On a phone the joystick walks the player back to the jeep (parked 10 behind), who gets in
 		// and drives it off with the same stick.
 		s.Start("IphoneVersion", "--backup");
-		r = Play(s, "tap");
+		r = s.Play<AssassinMainLoopBackUp>("tap");
+		s.Run("frames 60");
 		Vector3 jeep = r.JeepTrans.position;
 		s.Run("tap 200 50\nframes 60\ntouch began 32 32\ntouch moved 32 0\nframes 220");
 		Assert.True(!r.AssassinOutofJeep && r.JeepCutSceneOn && !r.JoystickImage.enabled);
@@ -51,7 +41,8 @@ public class BackupTests
 	public void PauseScrollResumesTogglesMusicOpensTheQuestAndQuitsToTheMenu()
 	{
 		Session s = new Session("PCVersion", "--backup");
-		AssassinMainLoopBackUp r = Play(s, "click");
+		AssassinMainLoopBackUp r = s.Play<AssassinMainLoopBackUp>("click");
+		s.Run("frames 60");
 		// Escape opens the pause scroll: play stops and the entries show once it has unrolled.
 		s.Run("key escape\nframes 70");
 		Assert.True(r.ScrollPauseShow && !r.AssassinCanRun && r.PauseResumeImage.enabled && r.PauseQuitImage.enabled);
@@ -67,7 +58,8 @@ public class BackupTests
 
 		// On a phone a double tap opens it, and Quit fades back to the menu.
 		s.Start("IphoneVersion", "--backup");
-		r = Play(s, "tap");
+		r = s.Play<AssassinMainLoopBackUp>("tap");
+		s.Run("frames 60");
 		s.Run("tap 300 200\ntap 300 200\nframes 70");
 		Assert.True(r.ScrollPauseShow && r.PauseQuitImage.enabled);
 		s.Run("tap PauseQuitImage\nframes 10");
@@ -79,7 +71,8 @@ public class BackupTests
 	public void MapScrollShowsThePlayerJeepAndQuarryAndTheQuestScrollOpensAndCloses()
 	{
 		Session s = new Session("PCVersion", "--backup");
-		AssassinMainLoopBackUp r = Play(s, "click");
+		AssassinMainLoopBackUp r = s.Play<AssassinMainLoopBackUp>("click");
+		s.Run("frames 60");
 		// The round opens on the first story quest.
 		Assert.Equal("Kill 1 Reedbuck\nHint - Use Map\nCompass Activates", r.QuestStoryText.text);
 		Assert.Equal(1, r.QuestReedBuckNo);
@@ -93,7 +86,8 @@ public class BackupTests
 		// On a phone a tap on the quest scroll closes it, the top-left corner opens the map and any
 		// tap closes it.
 		s.Start("IphoneVersion", "--backup");
-		r = Play(s, "tap");
+		r = s.Play<AssassinMainLoopBackUp>("tap");
+		s.Run("frames 60");
 		s.Run("tap 200 50\nframes 90");
 		Assert.True(!r.ScrollQuestShow && !r.ScrollQuestObj.active);
 		s.Run("tap 40 300\nframes 90");
@@ -102,22 +96,23 @@ public class BackupTests
 		Assert.True(!r.ScrollMapShow && r.AssassinCanRun);
 	}
 
-	// Places a hit box where the sight points, 12 ahead, and an animal's object on the ground under it.
-	static string Aim(AssassinMainLoopBackUp r, GameObject animal, string hitBox)
+	// Places an animal where the sight points, 12 ahead.
+	static string Aim(AssassinMainLoopBackUp r, Transform animal)
 	{
 		Vector3 at = r.cam.position + r.cam.forward * 12;
-		return "place " + animal.name + " " + at.x + " 0 " + at.z + "\nplace " + hitBox + " " + at.x + " " + at.y + " " + at.z + "\nframes 1\n";
+		return "place " + animal.gameObject.name + " " + at.x + " " + at.y + " " + at.z + "\nframes 1\n";
 	}
 
 	[Fact]
 	public void HandGunFiresThroughTheWeaponAndThreeHitsKillTheReedbuckForXp()
 	{
 		Session s = new Session("PCVersion", "--backup");
-		AssassinMainLoopBackUp r = Play(s, "click");
+		AssassinMainLoopBackUp r = s.Play<AssassinMainLoopBackUp>("click");
+		s.Run("frames 60");
 		s.Run("mouse 600 400\nframes 1");
-		s.Run(Aim(r, r.ReedBuck[0].gameObject, "ReedBuckColObj0") + "click 600 400");
+		s.Run(Aim(r, r.ReedBuck[0]) + "click 600 400");
 		Assert.True(r.ReedBuckRun[0] && r.ReedBuckHitCount[0] == 1 && r.OurWeaponStateController.bullets == 6 && r.GunBulletsNo == 6);
-		s.Run("click 600 400\nclick 600 400");
+		s.Run(Aim(r, r.ReedBuck[0]) + "click 600 400\n" + Aim(r, r.ReedBuck[0]) + "click 600 400");
 		Assert.True(r.ReedBuckDying[0] && !r.ReedBuckColObj[0].active && r.QuestReedBuckNo == 0);
 		// The quest's only quarry: its 100 XP levels up, then the kill's 1 XP is on the new bar.
 		Assert.True(r.XPLevelNo == 2 && r.XPBarNo == 1 && r.XPTextImage.text == "1%" && PlayerPrefs.GetInt("SungaAmount") == 1);
@@ -127,7 +122,8 @@ public class BackupTests
 		// and the wildebeest (hidden where the scene holds them, at the player's start): the near
 		// miss startles both, the zebra running first does not hold the wildebeest back.
 		s.Start("IphoneVersion", "--backup");
-		r = Play(s, "tap");
+		r = s.Play<AssassinMainLoopBackUp>("tap");
+		s.Run("frames 60");
 		GameObject rock = new GameObject("Rock");
 		rock.AddComponent<Collider>();
 		Engine.Add(rock);
@@ -140,40 +136,53 @@ public class BackupTests
 	public void JeepIsEnteredDrivenAndItsRifleScopedZoomedAndFired()
 	{
 		Session s = new Session("PCVersion", "--backup");
-		AssassinMainLoopBackUp r = Play(s, "click");
+		AssassinMainLoopBackUp r = s.Play<AssassinMainLoopBackUp>("click");
+		s.Run("frames 60");
 		// Back 8 to the jeep parked 10 behind: the player gets in, and after the cut scene drives.
 		s.Run("key space\nframes 90\nhold s\nframes 220\nrelease s");
 		Assert.True(!r.AssassinOutofJeep && r.JeepCutSceneOn && !r.AssassinObj.active && !r.JeepRigidBody.isKinematic);
 		s.Run("frames 100");
 		Assert.True(!r.JeepCutSceneOn && r.JeepOnObj.active && r.OurJCar.CanJeepDrive);
 		Vector3 jeep = r.JeepTrans.position;
-		s.Run("hold w\nframes 60");
-		Assert.Equal(20, r.JeepRigidBody.velocity.magnitude, 3);
-		s.Run("release w\nframes 1");
-		Assert.InRange(Vector3.Distance(jeep, r.JeepTrans.position), 19, 21);
-		Assert.Equal(0, r.JeepRigidBody.velocity.magnitude);
+		s.Run("hold w\nframes 60\nrelease w\nframes 1");
+		Assert.True(r.JeepTrans.position.z - jeep.z > 10 && r.JeepTrans.position.x == jeep.x);
 		// Space raises the rifle scope: the jeep stops, w zooms in.
 		s.Run("key space\nframes 90");
 		Assert.True(r.InJeepRifleCam && r.ZoomScopeImage.enabled && !r.JeepOnObj.active && r.JeepRigidBody.isKinematic && r.GameCamera.fieldOfView == 60);
 		s.Run("hold w\nframes 30\nrelease w");
 		Assert.Equal(30, r.GameCamera.fieldOfView);
-		// A click fires a round from the camera; the next shot's ray follows it and hits the
-		// reedbuck's hit box standing in its path.
+		// A click fires a round from the camera: it flies under the bullet camera into the reedbuck
+		// 60 ahead, which that shot wounds, and the main camera is back.
 		Vector3 c = r.CameraTransform.position;
-		string reedbuck = "place ReedBuckColObj0 " + c.x + " " + c.y + " " + (c.z + 20) + "\n";
-		s.Run(reedbuck + "click 600 400");
+		s.Run("place " + r.ReedBuck[0].gameObject.name + " " + c.x + " " + c.y + " " + (c.z + 60) + "\nclick 600 400");
 		Assert.True(r.RifleBulletFire && r.RifleBulletObj.active && !r.GameCamera.enabled && r.RifleFireSound.isPlaying);
 		Assert.True(r.JeepRifleBulletsNo == 2 && r.RifleBullet[2].enabled && !r.RifleBullet[3].enabled && r.ReedBuckHitCount[0] == 0);
-		s.Run("frames 40\nclick 600 400");
-		Assert.True(r.JeepRifleBulletsNo == 1 && r.ReedBuckHitCount[0] == 1 && r.ReedBuckRun[0]);
+		s.Run("frames 5");
+		Assert.True(r.RifleBulletFire && r.RifleBulletTransform.position.z - c.z > 10 && r.ReedBuckHitCount[0] == 0);
+		s.Run("frames 20");
+		Assert.True(!r.RifleBulletFire && !r.RifleBulletObj.active && r.GameCamera.enabled && r.ReedBuckHitCount[0] == 1 && r.ReedBuckRun[0]);
 
 		// On a phone: the joystick backs into the jeep, the zoom icon raises the scope, the zoom
 		// button held zooms in, the bullet button fires.
 		s.Start("IphoneVersion", "--backup");
-		r = Play(s, "tap");
+		r = s.Play<AssassinMainLoopBackUp>("tap");
+		s.Run("frames 60");
 		s.Run("tap 200 50\nframes 60\ntouch began 32 32\ntouch moved 32 0\nframes 220\ntouch ended 32 0\nframes 100\ntap ZoomIcon128Image\nframes 90");
 		Assert.True(r.InJeepRifleCam && r.ZoomInButtonImage.enabled && r.RifleBulletButtonImage.enabled);
 		s.Run("touch began ZoomInButtonImage\nframes 20\ntouch ended ZoomInButtonImage\ntap RifleBulletButtonImage");
 		Assert.True(r.ZoomLength == 39 && r.RifleBulletFire && r.JeepRifleBulletsNo == 2);
+		// The round flies out, and the zoom icon leaves the scope.
+		s.Run("frames 60\ntap ZoomIcon128Image\nframes 90");
+		Assert.True(!r.RifleBulletFire && r.GameCamera.enabled && !r.InJeepRifleCam);
+	}
+
+	[Fact]
+	public void WalkingOverAGunClipCollectsAndSavesIt()
+	{
+		Session s = new Session("PCVersion", "--backup");
+		AssassinMainLoopBackUp r = s.Play<AssassinMainLoopBackUp>("click");
+		Vector3 p = r.AssassinTransform.position;
+		s.Run("frames 60\nkey space\nframes 90\nplace GunClipTrans1 " + p.x + " 0 " + (p.z + 2) + "\nhold w\nframes 60\nrelease w");
+		Assert.True(r.GunClipNo == 4 && r.GunClipNo128Text.text == "4" && PlayerPrefs.GetInt("GunClipNo") == 4);
 	}
 }

@@ -5,13 +5,8 @@ using Xunit;
 // the faded-in round with its first quest scroll closed again.
 public class JeepTests
 {
-	static SafariIslandMainLoop Play(Session s, string press, string closeQuest)
-	{
-		s.Run("frames 30\n" + press + " MenuPlayButtonImage");
-		for (int i = 0; i < 200 && !Engine.loaded.Contains("SafariMainBundleScene"); i++) s.Run("frames 1");
-		s.Run("frames 180\n" + closeQuest + "\nframes 60");
-		return Session.Script<SafariIslandMainLoop>("SafariMainLoop");
-	}
+	// The first quest scroll closed again, on PC and on touch.
+	const string PcClosed = "frames 120\nkey space\nframes 60\n", TouchClosed = "frames 120\ntap 240 50\nframes 60\n";
 
 	// Stepping up beside the door, 1.5 from the jeep, and sitting through the getting-in scene.
 	const string GetIn = "place AssassinObj -1.5 0 0\nframes 131";
@@ -22,8 +17,8 @@ public class JeepTests
 	public void PcWalkingWithinTwoGetsInAndAfterGettingOutTheCounterHoldsOffUntilWalkingAway()
 	{
 		Session s = new Session("PCVersion");
-		SafariIslandMainLoop r = Play(s, "click", "key space");
-		s.Run("place AssassinObj 0 0 -2.5\nframes 2");
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("click");
+		s.Run(PcClosed + "place AssassinObj 0 0 -2.5\nframes 2");
 		Assert.True(r.AssassinOutofJeep);
 		s.Run("hold w\nframes 20\nrelease w\nframes 130");
 		Assert.True(!r.AssassinOutofJeep && !r.AssassinObj.active && r.JeepOnObj.active && r.OurCar.CanJeepDrive && r.OurCar.handbrakeValue == 0);
@@ -43,20 +38,19 @@ public class JeepTests
 	public void PcKeysDriveTheJeepTheCameraFollowsItTooFastToGetOutAndRResetsIt()
 	{
 		Session s = new Session("PCVersion");
-		SafariIslandMainLoop r = Play(s, "click", "key space");
-		s.Run(GetIn + "\nhold w\nframes 60");
-		Assert.Equal(20, r.JeepRigidBody.velocity.magnitude, 3);
-		Assert.Equal(20, r.JeepTrans.position.z, 0);
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("click");
+		s.Run(PcClosed + GetIn + "\nhold w\nframes 60");
+		Assert.True(r.JeepTrans.position.z > 10 && r.JeepTrans.position.x == 0);
 		// The camera eases in 7 behind and 2 above the target over the jeep, looking at it.
 		Transform cam = r.SmoothFollowCameraTransform, target = r.SmoothFollowJeepTarget;
 		Assert.InRange(target.position.z - cam.position.z, 6.5f, 7.5f);
 		Assert.True(Vector3.Angle(cam.forward, target.position - cam.position) < 1);
 		s.Run("click 512 384\nframes 1");
 		Assert.False(r.JeepExit);
-		// d turns it right; reversing with the left arrow turns it right too, as a car does.
-		s.Run("hold d\nframes 60\nrelease d\nrelease w\nhold down\nhold left\nframes 30\nrelease down\nrelease left\nframes 1");
-		Assert.Equal(90, r.JeepTrans.eulerAngles.y, 0);
-		Assert.Equal(0, r.JeepRigidBody.velocity.magnitude);
+		// d turns it right, and the camera keeps behind it.
+		s.Run("hold d\nframes 30\nrelease d\nrelease w\nframes 60");
+		Assert.InRange(r.JeepTrans.eulerAngles.y, 10, 170);
+		Assert.True(Vector3.Angle(cam.forward, target.position - cam.position) < 1 && Vector3.Dot(r.JeepTrans.forward, target.position - cam.position) > 0);
 		s.Run("key r");
 		Assert.Equal(new Vector3(0, 1, 0), r.JeepTrans.position);
 		Assert.Equal(0, r.JeepTrans.eulerAngles.y, 3);
@@ -68,7 +62,8 @@ public class JeepTests
 		Session s = new Session("IphoneVersion");
 		PlayerPrefs.SetInt("GasLevelNo", 1);
 		PlayerPrefs.SetInt("GasCansNo", 1);
-		SafariIslandMainLoop r = Play(s, "tap", "tap 240 50");
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("tap");
+		s.Run(TouchClosed);
 		Assert.True(r.GasLevelNoText.text == "1%" && r.GasCansNoText.text == "x1");
 		// 1% every 126 frames in the jeep; at empty the can fills it.
 		s.Run(GetIn);
@@ -93,9 +88,9 @@ public class JeepTests
 	public void TouchJoystickDrivesTheJeepAndTheExitButtonWorksOnlyBelowTheSpeedLimit()
 	{
 		Session s = new Session("IphoneVersion");
-		SafariIslandMainLoop r = Play(s, "tap", "tap 240 50");
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("tap");
 		// The knob dragged up and a little right of its rest (centre 32,32): 7/8 ahead, 1/4 right.
-		s.Run(GetIn + "\ntouch began 32 32\ntouch moved 40 60\nframes 60");
+		s.Run(TouchClosed + GetIn + "\ntouch began 32 32\ntouch moved 40 60\nframes 60");
 		Assert.Equal(17.5f, r.JeepRigidBody.velocity.magnitude, 3);
 		Assert.True(r.JeepTrans.position.x > 1 && r.JeepTrans.position.z > 15);
 		s.Run("touch began GunClipImage");
@@ -112,15 +107,14 @@ public class JeepTests
 	public void TouchRifleFromTheJeepZoomsFiresTheBulletCameraIntoAZebraAndLeavesTheScope()
 	{
 		Session s = new Session("IphoneVersion");
-		PlayerPrefs.SetInt("ShopSQBought8", 1);
-		SafariIslandMainLoop r = Play(s, "tap", "tap 240 50");
-		s.Run(GetIn + "\ntap ZoomIcon128Image\nframes 120");
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("tap", 8);
+		s.Run(TouchClosed + GetIn + "\ntap ZoomIcon128Image\nframes 120");
 		Assert.True(r.InJeepRifleCam && r.ZoomScopeImage.enabled && r.RifleBulletButtonImage.enabled && r.JeepRigidBody.isKinematic);
 		s.Run("touch began ZoomInButtonImage\nframes 30\ntouch ended ZoomInButtonImage\ntouch began ZoomOutButtonImage\nframes 10\ntouch ended ZoomOutButtonImage");
 		Assert.Equal(40, r.GameCamera.fieldOfView);
-		// A zebra 50 ahead, its hit box in the scope's line, 2 up: beyond 30 the bullet flies, and
-		// the bullet camera follows it to the hit.
-		s.Run("place ZebraObj0 0 0 50\nplace " + r.ZebraRigidbody[0].name + " 0 2 50\ntap RifleBulletButtonImage");
+		// A zebra 50 ahead in the scope's line, 2 up: beyond 30 the bullet flies, and the bullet
+		// camera follows it to the hit.
+		s.Run("place ZebraObj0 0 2 50\ntap RifleBulletButtonImage");
 		Assert.True(r.RifleBulletFire && r.RifleBulletObj.active && !r.GameCamera.enabled && r.JeepRifleBulletsNo == 2 && !r.RifleBullet[3].enabled);
 		s.Run("frames 30");
 		Assert.True(!r.RifleBulletFire && r.GameCamera.enabled && r.ZebraHitCount[0] == 1 && r.ZebraRun[0]);

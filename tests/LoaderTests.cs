@@ -16,9 +16,7 @@ public class LoaderTests
 	{
 		Session s = new Session("PCVersion");
 		// The loader's Awake sets the screen and hides the cursor (the menu shows it again later).
-		Assert.Equal(1024, Screen.width);
-		Assert.Equal(768, Screen.height);
-		Assert.False(Screen.cursor);
+		Assert.StartsWith("screen 1024x768 cursor hidden\n", s.Run("screen"));
 		string[] scenes = Enumerable.Range(1, 9).Select(i => "SafariBundle" + i + "Scene").Concat(new[] { "SafariMenuScene" }).ToArray();
 		// One frame at a time: scene N loads alone, after its symbol was marked and before the next one is.
 		for (int frame = 0, next = 0; frame < 30; frame++)

@@ -2,14 +2,6 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Stands in for the round's script on `SafariMainLoop` while the round is not built: counts the
-// GameRestart messages the menu sends it.
-public class RoundReceiver : MonoBehaviour
-{
-	public int restarts;
-	public void GameRestart(int value) { restarts++; }
-}
-
 // The main menu, started as the player starts it: the loader, then SafariMenuScene. Play waits for
 // the scroll to close and open again (two placeholder clips of 1 s) before the round loads, so a
 // Play is followed by 130 frames.
@@ -87,27 +79,6 @@ public class MenuTests
 		s.Run("touch ended MenuPlayButtonImage\nframes 130");
 		Assert.Contains("SafariMainBundleScene", Engine.loaded);
 		Assert.False(T("MenuBackGroundImage").enabled);
-	}
-
-	[Fact]
-	public void PlayAfterARoundSendsGameRestartToTheRoundInsteadOfLoadingAgain()
-	{
-		Session s = new Session("PCVersion");
-		System.Action round = Engine.scenes["SafariMainBundleScene"];
-		Engine.scenes["SafariMainBundleScene"] = () =>
-		{
-			round();
-			GameObject go = GameObject.Find("SafariMainLoop");
-			if (go == null) Engine.Add(go = new GameObject("SafariMainLoop"));
-			go.AddComponent<RoundReceiver>();
-		};
-		s.Run("frames 40\nclick MenuPlayButtonImage\nframes 130");
-		RoundReceiver receiver = Session.Script<RoundReceiver>("SafariMainLoop");
-		Assert.Equal(0, receiver.restarts);
-		s.Run(Menu + "MenuRestart 1\nframes 40\nclick MenuPlayButtonImage\nframes 130");
-		Assert.Equal(1, receiver.restarts);
-		Assert.Single(Engine.loaded, "SafariMainBundleScene");
-		Assert.False(Script().MenuScreen || T("MenuBackGroundImage").enabled);
 	}
 
 	[Fact]

@@ -42,7 +42,7 @@ public class QuestTests
 	public void MapPausesTheRoundTogglesAndSavesTheMusicOpensTheQuestAndGoesHome(string device, string press, string map, string close, string beside, string leave)
 	{
 		Session s = new Session(device);
-		SafariIslandMainLoop r = RoundTests.Play(s, press);
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>(press, 8);
 		// The round opens with its quest scroll: closed first.
 		s.Run("frames 150\n" + close + "\nframes 90\n" + map + "\nhold w\nframes 60");
 		Vector3 at = r.AssassinTransform.position;
@@ -63,7 +63,7 @@ public class QuestTests
 		Assert.True(!r.MenuScreen && !r.MusicOn && r.AssassinCanRun);
 		// Started again, the round reads the saved choice; music on again saves 0.
 		s.Start(device);
-		r = RoundTests.Play(s, press);
+		r = s.Play<SafariIslandMainLoop>(press, 8);
 		Assert.False(r.MusicOn);
 		s.Run("frames 150\n" + map + "\nframes 60\n" + press + " MusicButtonImage\nframes 10");
 		Assert.True(r.MusicOn && r.ThemeMusicSound.isPlaying && r.ThemeMusicSound.volume > 0);
@@ -79,7 +79,7 @@ public class QuestTests
 	public void QuestScrollShowsEachQuestItsCountLevelAndXpAndCloses(string device, string press, string close, string sm)
 	{
 		Session s = new Session(device);
-		SafariIslandMainLoop r = RoundTests.Play(s, press);
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>(press, 8);
 		for (int quest = 0; quest < 2; quest++)
 		{
 			s.Run("frames 150");
@@ -109,7 +109,7 @@ public class QuestTests
 		PlayerPrefs.SetInt("Level", 4);
 		PlayerPrefs.SetInt("XPBarNoAmount", 90);
 		PlayerPrefs.SetInt("AwardsDataAmount11", 2);
-		SafariIslandMainLoop r = RoundTests.Play(s, "click");
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("click", 8);
 		s.Run("frames 150");
 		Assert.Contains("text QuestStoryLevelText \"Level 4\"", Shown(s));
 		Assert.Equal((90, "90%", 90f), (r.XPBarNo, r.XPTextImage.text, r.XPGaugeImage.pixelInset.width));
@@ -127,7 +127,7 @@ public class QuestTests
 		s.Run("key m\nframes 60\nclick MapHomeImage\nframes 30");
 		Assert.Equal(("1", "1"), (r.OurMenuScriptObj.GetComponent<AssassinMenuMainLoop>().MenuSungaText.text, GameObject.Find("ShopSungaAmountTrans").GetComponent<UILabel>().text));
 		s.Start("PCVersion");
-		r = RoundTests.Play(s, "click");
+		r = s.Play<SafariIslandMainLoop>("click", 8);
 		Assert.Equal((5, bar, 1, 3, first + second), (r.XPLevelNo, r.XPBarNo, r.SungaAmount, r.GetAwardsData[11], r.GetAwardsData[0] + r.GetAwardsData[8]));
 	}
 }

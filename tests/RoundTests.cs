@@ -4,20 +4,6 @@ using Xunit;
 
 public class RoundTests
 {
-	// From the loader through the menu's Play into a faded-in round, with a zebra herd bought.
-	internal static SafariIslandMainLoop Play(Session s, string press)
-	{
-		PlayerPrefs.SetInt("ShopSQBought8", 1);
-		s.Run("frames 30\n" + press + " MenuPlayButtonImage");
-		for (int i = 0; i < 200 && !Engine.loaded.Contains("SafariMainBundleScene"); i++) s.Run("frames 1");
-		s.Run("frames 1");
-		SafariIslandMainLoop r = Session.Script<SafariIslandMainLoop>("SafariMainLoop");
-		Assert.True(r.FadingIn && r.FadeOutImage.enabled && r.ZebraOn && r.ZebraOnNo > 0);
-		s.Run("frames 60");
-		Assert.True(!r.FadingIn && !r.FadeOutImage.enabled);
-		return r;
-	}
-
 	static Vector3[] Animals(SafariIslandMainLoop r)
 	{
 		return r.ReedBuck.Take(r.ReedBuckOnNo).Concat(r.Zebra.Take(r.ZebraOnNo)).Select(t => t.position).ToArray();
@@ -27,7 +13,8 @@ public class RoundTests
 	public void PcRoundStartsFromPlayShowsItsHudAndPlaysOnFootWithKeysAndMouse()
 	{
 		Session s = new Session("PCVersion");
-		SafariIslandMainLoop r = Play(s, "click");
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("click", 8);
+		Assert.True(!r.FadingIn && !r.FadeOutImage.enabled && r.ZebraOn && r.ZebraOnNo > 0);
 		string hud = s.Run("screen");
 		foreach (string shown in new[] { "text GunClipNo128Text \"3\"", "text XPTextImage \"0%\"", "texture XPGaugeImage ", "texture GunSightImage ", "texture GunBulletsImage at -", "texture GunClip128Image " })
 			Assert.Contains(shown, hud);
@@ -51,7 +38,7 @@ public class RoundTests
 	public void TouchRoundPlaysWithTheJoystickAndASwipeAndTheMenuRestartsIt()
 	{
 		Session s = new Session("IphoneVersion");
-		SafariIslandMainLoop r = Play(s, "tap");
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("tap", 8);
 		Assert.True(r.JoystickImage.enabled && r.GunClipImage.enabled && r.GunSightImage.enabled);
 		Vector3 from = r.AssassinTransform.position;
 		// The knob dragged up and right from its rest (centre 32,32) walks that way; a swipe on the

@@ -6,13 +6,6 @@ using Xunit;
 
 public class SeagullTests
 {
-	static Session Play()
-	{
-		Session s = new Session("PCVersion");
-		s.Run("frames 40\nclick MenuPlayButtonImage\nframes 150");
-		return s;
-	}
-
 	static Transform Gull(int n) { return GameObject.Find("Seagull" + n).transform; }
 
 	static T Private<T>(SeagullAI ai, string field)
@@ -29,7 +22,8 @@ public class SeagullTests
 	[Fact]
 	public void GullsFlyTheirRandomPathsInOrderAtTheirSpeedTurningSmoothly()
 	{
-		Session s = Play();
+		Session s = new Session("PCVersion");
+		s.Play<SafariIslandMainLoop>("click");
 		Assert.Equal(3, Core.BirdOnScene);
 		Transform[][] paths = Enumerable.Range(0, Core.waypointList.length).Select(i => (Transform[])Core.waypointList[i]).ToArray();
 		Dictionary<int, int> pathOf = new Dictionary<int, int>();
@@ -67,7 +61,8 @@ public class SeagullTests
 	[Fact]
 	public void AShotGullStopsFallsGoesQuietAndIsGoneTwoSecondsLaterAMissLeavesItFlying()
 	{
-		Session s = Play();
+		Session s = new Session("PCVersion");
+		s.Play<SafariIslandMainLoop>("click");
 		// The shot is the weapon's: a click fires it along its own forward (+z) line.
 		s.Run("frames 60\nmouse 512 384\nframes 1");
 		Transform gull = Gull(2);

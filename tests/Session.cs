@@ -35,6 +35,17 @@ public class Session
 
 	public string All { get { return output.ToString(); } }
 
+	// From the loader through the menu's Play (press: click, or tap on touch) into the round, with
+	// the shop's items N bought, once it has faded in: the round's script on SafariMainLoop.
+	public T Play<T>(string press, params int[] bought) where T : Component
+	{
+		foreach (int n in bought) PlayerPrefs.SetInt("ShopSQBought" + n, 1);
+		Run("frames 30\n" + press + " MenuPlayButtonImage");
+		for (int i = 0; i < 200 && !Engine.loaded.Contains("SafariMainBundleScene"); i++) Run("frames 1");
+		Run("frames 61");
+		return Script<T>("SafariMainLoop");
+	}
+
 	public static T Script<T>(string objectName) where T : Component
 	{
 		return GameObject.Find(objectName).GetComponent<T>();

@@ -4,21 +4,11 @@ using Xunit;
 
 public class ShootingTests
 {
-	// From the loader through the menu's Play into a faded-in round, with the shop's items bought.
-	static SafariIslandMainLoop Play(Session s, string press, params int[] bought)
-	{
-		foreach (int n in bought) PlayerPrefs.SetInt("ShopSQBought" + n, 1);
-		s.Run("frames 30\n" + press + " MenuPlayButtonImage\nframes 200");
-		SafariIslandMainLoop r = Session.Script<SafariIslandMainLoop>("SafariMainLoop");
-		Assert.True(!r.FadingIn && !r.OurWeaponStateController.GameStartSkipFire);
-		return r;
-	}
-
 	[Fact]
 	public void PcHandGunSpendsBulletsThenClipsUntilOutOfAmmoAndSavesTheCounts()
 	{
 		Session s = new Session("PCVersion");
-		SafariIslandMainLoop r = Play(s, "click");
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("click");
 		s.Run("mouse 512 384\nframes 2\nclick 512 384");
 		Assert.Equal(6, r.GunBulletsNo);
 		Assert.Same(r.GunBulletsTexture[6], r.GunBulletsImage.shown);
@@ -39,27 +29,26 @@ public class ShootingTests
 		Assert.Same(r.GunBulletsTexture[0], r.GunBulletsImage.shown);
 	}
 
-	// Places a hit box where the sight points, 12 ahead, and the animal's object on the ground
-	// under it (or side to the right).
-	static string Aim(SafariIslandMainLoop r, string animal, string hitBox, float side = 0)
+	// Places the named object where the sight points, 12 ahead (or side to the right).
+	static string Aim(SafariIslandMainLoop r, string name, float side = 0)
 	{
-		Vector3 at = r.cam.position + r.cam.forward * 12, by = at + r.cam.rotation * new Vector3(side, 0, 0);
-		return "place " + animal + " " + by.x + " 0 " + by.z + "\nplace " + hitBox + " " + at.x + " " + at.y + " " + at.z + "\nframes 1";
+		Vector3 at = r.cam.position + r.cam.forward * 12 + r.cam.rotation * new Vector3(side, 0, 0);
+		return "place " + name + " " + at.x + " " + at.y + " " + at.z + "\nframes 1";
 	}
 
 	[Fact]
 	public void TouchDoubleTapsWoundAndKillPerSpeciesAndANearMissScaresTheWildebeest()
 	{
 		Session s = new Session("IphoneVersion");
-		SafariIslandMainLoop r = Play(s, "tap", 2, 3, 8);
-		const string shot = "tap 300 200\ntap 300 200\nframes 30";
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("tap", 2, 3, 8);
+		const string shot = "\ntap 300 200\ntap 300 200\nframes 30";
 		// One tap does not fire; a double tap away from the joystick does.
-		s.Run(Aim(r, "ZebraObj0", "ZebraColObj0") + "\ntap 300 200\nframes 30");
+		s.Run(Aim(r, "ZebraObj0") + "\ntap 300 200\nframes 30");
 		Assert.Equal(7, r.GunBulletsNo);
-		s.Run(shot);
+		s.Run(Aim(r, "ZebraObj0") + shot);
 		// The zebra runs from its first hit and dies on the second: 1.5 XP and its award.
 		Assert.True(r.ZebraRun[0] && r.ZebraHitCount[0] == 1 && !r.ZebraDying[0]);
-		s.Run(shot);
+		s.Run(Aim(r, "ZebraObj0") + shot);
 		Assert.True(r.ZebraDying[0]);
 		Assert.Contains("text XPTextImage \"1%\"", s.Run("screen"));
 		Assert.Contains("AwardsDataAmount8=1", s.Run("prefs"));
@@ -67,15 +56,15 @@ public class ShootingTests
 		GameObject rock = new GameObject("Rock");
 		rock.AddComponent<Collider>();
 		Engine.Add(rock);
-		s.Run(Aim(r, "WildeBeastObj0", "Rock", 5));
+		s.Run(Aim(r, "Rock") + "\n" + Aim(r, "WildeBeastObj0", 5));
 		Assert.False(r.WildeBeastRun[0]);
 		s.Run(shot);
 		Assert.Equal(4, r.GunBulletsNo);
 		Assert.True(r.WildeBeastRun[0] && r.WildeBeastHitCount[0] == 0);
 		// The giraffe runs from its first and second hits and dies on the third: 1.5 + 2 XP.
-		s.Run("place Rock 0 -100 0\n" + Aim(r, "GiraffeObj", "GiraffeColObj0") + "\n" + shot + "\n" + shot);
+		s.Run("place Rock 0 -100 0\n" + Aim(r, "GiraffeObj") + shot + "\n" + Aim(r, "GiraffeObj") + shot);
 		Assert.True(r.GiraffeRun[0] && r.GiraffeHitCount[0] == 2 && !r.GiraffeDying[0]);
-		s.Run(shot);
+		s.Run(Aim(r, "GiraffeObj") + shot);
 		Assert.True(r.GiraffeDying[0]);
 		Assert.Contains("text XPTextImage \"3%\"", s.Run("screen"));
 		Assert.Contains("AwardsDataAmount3=1", s.Run("prefs"));
@@ -85,11 +74,10 @@ public class ShootingTests
 	public void PcOneShotAtAMonkeysColliderKillsIt()
 	{
 		Session s = new Session("PCVersion");
-		SafariIslandMainLoop r = Play(s, "click", 9);
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("click", 9);
 		s.Run("mouse 512 384\nframes 2");
-		Vector3 at = r.cam.position + r.cam.forward * 12;
 		// Monkeys are matched by their collider's transform, and one hit kills.
-		s.Run("place MonkeyColObj0 " + at.x + " " + at.y + " " + at.z + "\nframes 1\nclick 512 384\nframes 5");
+		s.Run(Aim(r, "MonkeyObj0") + "\nclick 512 384\nframes 5");
 		Assert.True(r.MonkeyDying[0]);
 		Assert.Contains("AwardsDataAmount9=1", s.Run("prefs"));
 	}
@@ -98,7 +86,7 @@ public class ShootingTests
 	public void PcWalkingOverAGasCanAndAClipPicksThemUpAndTheyRespawnAtFreeSpots()
 	{
 		Session s = new Session("PCVersion");
-		SafariIslandMainLoop r = Play(s, "click");
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("click");
 		Vector3 p = r.AssassinTransform.position;
 		int can = r.PickUpGasCanActiveNo[0], clip = r.PickUpGunClipActiveNo[1];
 		s.Run("place GasCanTrans0 " + p.x + " 0 " + (p.z + 2) + "\nplace GunClipTrans1 " + p.x + " 0 " + (p.z + 4) + "\nhold w\nframes 120\nrelease w\nframes 1");
@@ -128,7 +116,7 @@ public class ShootingTests
 	public void PcLionAttackLowersHealthAndItsBarKillsThePlayerAndPlayStartsAFreshRound()
 	{
 		Session s = new Session("PCVersion");
-		SafariIslandMainLoop r = Play(s, "click", 7);
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("click", 7);
 		Assert.Equal(100, r.HealthGaugeImage.pixelInset.width);
 		Vector3 p = r.AssassinTransform.position;
 		// A lion 7 away charges and attacks within 4; each frame within 1.5 costs 75.
@@ -149,7 +137,7 @@ public class ShootingTests
 	public void TouchAnimalsBoughtSpawnAwayWalkFleeAndTheCrocodileAndElephantAttack()
 	{
 		Session s = new Session("IphoneVersion");
-		SafariIslandMainLoop r = Play(s, "tap", Enumerable.Range(1, 11).ToArray());
+		SafariIslandMainLoop r = s.Play<SafariIslandMainLoop>("tap", Enumerable.Range(1, 11).ToArray());
 		Vector3 p = r.AssassinTransform.position;
 		Transform[] all = { r.Elephant[0], r.Rhino[0], r.Giraffe[0], r.Lioness[0], r.ReedBuck[0], r.Zebra[0], r.WildeBeast[0], r.Lion, r.Crocodile };
 		Vector3[] from = all.Select(t => t.position).ToArray();

@@ -4,4 +4,6 @@ using UnityEngine;
 public class UILabel : MonoBehaviour
 {
 	public string text = "";
+
+	internal override string State() { return "text \"" + text + "\""; }
 }
