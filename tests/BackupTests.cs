@@ -59,8 +59,7 @@ public class BackupTests
 		// On a phone a double tap opens it, and Quit fades back to the menu.
 		s.Start("IphoneVersion", "--backup");
 		r = s.Play<AssassinMainLoopBackUp>("tap");
-		s.Run("frames 60");
-		s.Run("tap 300 200\ntap 300 200\nframes 70");
+		s.Run("frames 60\ntap 300 200\ntap 300 200\nframes 70");
 		Assert.True(r.ScrollPauseShow && r.PauseQuitImage.enabled);
 		s.Run("tap PauseQuitImage\nframes 10");
 		Assert.True(r.MenuScreen && !r.GunClipImage.enabled && !r.JoystickImage.enabled);
@@ -87,8 +86,7 @@ public class BackupTests
 		// tap closes it.
 		s.Start("IphoneVersion", "--backup");
 		r = s.Play<AssassinMainLoopBackUp>("tap");
-		s.Run("frames 60");
-		s.Run("tap 200 50\nframes 90");
+		s.Run("frames 60\ntap 200 50\nframes 90");
 		Assert.True(!r.ScrollQuestShow && !r.ScrollQuestObj.active);
 		s.Run("tap 40 300\nframes 90");
 		Assert.True(r.ScrollMapShow && r.MapReedBuckImage.enabled && !r.AssassinCanRun);
@@ -108,8 +106,7 @@ public class BackupTests
 	{
 		Session s = new Session("PCVersion", "--backup");
 		AssassinMainLoopBackUp r = s.Play<AssassinMainLoopBackUp>("click");
-		s.Run("frames 60");
-		s.Run("mouse 600 400\nframes 1");
+		s.Run("frames 60\nmouse 600 400\nframes 1");
 		s.Run(Aim(r, r.ReedBuck[0]) + "click 600 400");
 		Assert.True(r.ReedBuckRun[0] && r.ReedBuckHitCount[0] == 1 && r.OurWeaponStateController.bullets == 6 && r.GunBulletsNo == 6);
 		s.Run(Aim(r, r.ReedBuck[0]) + "click 600 400\n" + Aim(r, r.ReedBuck[0]) + "click 600 400");
@@ -166,8 +163,7 @@ public class BackupTests
 		// button held zooms in, the bullet button fires.
 		s.Start("IphoneVersion", "--backup");
 		r = s.Play<AssassinMainLoopBackUp>("tap");
-		s.Run("frames 60");
-		s.Run("tap 200 50\nframes 60\ntouch began 32 32\ntouch moved 32 0\nframes 220\ntouch ended 32 0\nframes 100\ntap ZoomIcon128Image\nframes 90");
+		s.Run("frames 60\ntap 200 50\nframes 60\ntouch began 32 32\ntouch moved 32 0\nframes 220\ntouch ended 32 0\nframes 100\ntap ZoomIcon128Image\nframes 90");
 		Assert.True(r.InJeepRifleCam && r.ZoomInButtonImage.enabled && r.RifleBulletButtonImage.enabled);
 		s.Run("touch began ZoomInButtonImage\nframes 20\ntouch ended ZoomInButtonImage\ntap RifleBulletButtonImage");
 		Assert.True(r.ZoomLength == 39 && r.RifleBulletFire && r.JeepRifleBulletsNo == 2);
