@@ -223,6 +223,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour {
 					MammothAttack[MamLoop] = false;
 					MammothIdle[MamLoop] = false;
 					MammothWalk[MamLoop] = true;	
+					MammothHurt[MamLoop] = false;
 					MammothSpeed[MamLoop] = MammothWalkSpeed;						
 		    	}
 		    	
@@ -1302,7 +1303,8 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour {
 						// The aim point trails the player at the same fractions as the Mammoth:
 						// 0.125 far and 0.025 inside 8 units.
 						WoolyRhinoFaceJeep[WooLoop].position = Vector3.Lerp(WoolyRhinoFaceJeep[WooLoop].position, AssassinKillTransform.position, WoolyRhinoAttackFocus);
-						WoolyRhinoLookAt[WooLoop].LookAt(WoolyRhinoFaceJeep[WooLoop]); 				
+						WoolyRhinoLookAt[WooLoop].LookAt(WoolyRhinoFaceJeep[WooLoop]); 
+						WoolyRhinoDirX[WooLoop] = WoolyRhinoLookAt[WooLoop].eulerAngles.y; 				
 						WoolyRhino[WooLoop].rotation = Quaternion.Euler(0, WoolyRhinoLookAt[WooLoop].eulerAngles.y, 0); 
 					}
 				}
