@@ -136,7 +136,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 							Rect gaugeInset = HealthGaugeImage.pixelInset;
 							gaugeInset.width -= 1;
 							HealthGaugeImage.pixelInset = gaugeInset;
-							if(HealthBarNo <= 0)
+							if(HealthBarNo <= 0 && !AssassinDie)
 							{			
 								OurRagdollInstantiator.Die();
 								BloodSplashSetup();
