@@ -433,7 +433,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 								{
                                     AnimalQuestAlive[6] = true;
                                     AnimalQuestAlive[7] = true;
-                                    AnimalQuestAlive[10] = true;
+                                    AnimalQuestAlive[9] = true;
 								}
                                 if (RuntimeServices.EqualityOperator(QuestNo, 17))
 								{
@@ -1202,13 +1202,13 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
                                             if (IphoneVersion || RuntimeServices.EqualityOperator(OurScreenWidth, 480))
 											{
 											    Quest3_1SmText.text = Quest3_15_1TextStr;
-											    Quest3_2SmText.text = Quest2_15_2TextStr;
+											    Quest3_2SmText.text = Quest3_15_2TextStr;
 											    Quest3_3SmText.text = Quest3_15_3TextStr;
 											}
 											else 
 											{
 											    Quest3_1Text.text = Quest3_15_1TextStr;
-											    Quest3_2Text.text = Quest2_15_2TextStr;
+											    Quest3_2Text.text = Quest3_15_2TextStr;
 											    Quest3_3Text.text = Quest3_15_3TextStr;
 											}
 										}

@@ -94,6 +94,17 @@ public class BackupTests
 		Assert.True(!r.ScrollMapShow && r.AssassinCanRun);
 	}
 
+	[Fact]
+	public void ArcadeQuestsListAndMapTheirOwnQuarry()
+	{
+		Session s = new Session("PCVersion", "ArcadePlay", "--backup");
+		AssassinMainLoopBackUp r = s.Play<AssassinMainLoopBackUp>("click");
+		s.Run("frames 60\nsend SafariMainLoop QuestLevelNoSetup 3\nsend SafariMainLoop QuestNoSetup 15");
+		Assert.Equal("Kill 1 Giraffe|Kill 1 Pterodactyl|Kill 1 Megaloceros", r.Quest3_1Text.text + "|" + r.Quest3_2Text.text + "|" + r.Quest3_3Text.text);
+		s.Run("send SafariMainLoop QuestLevelNoSetup 2\nsend SafariMainLoop QuestNoSetup 16\nkey m\nframes 90");
+		Assert.True(r.MapTRexImage.enabled && r.MapRaptorImage.enabled && r.MapDilophosaurusImage.enabled && !r.MapParasaurolohusImage.enabled);
+	}
+
 	// Places an animal where the sight points, 12 ahead.
 	static string Aim(AssassinMainLoopBackUp r, Transform animal)
 	{
