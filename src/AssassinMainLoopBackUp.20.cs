@@ -95,8 +95,6 @@ public partial class AssassinMainLoopBackUp:MonoBehaviour
 		BikeRideRealShadow.SetActiveRecursively (true);
 		AssassinSubRealShadowObj.SetActiveRecursively (true);
 		AssassinSubRealShadTrans.GetChild (0).gameObject.layer = 8;
-		AssassinFallingGreatHeight = true;
-		AssassinSmoothFollowDistance = 5;
 		AssassinSubTransform.rotation = ResetRotationTransform.rotation;
 		AssassinSubAnimation.CrossFade ("AssassinSomersault");
 		// From here the camera follows the hips bone rather than the rider root, so it tracks the
