@@ -184,6 +184,10 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour {
                 XpAddon();
                 return;
             }
+            QuestNewScrolls();
+            ScrollQuestCompleteSound.Play();
+            if (!ScrollQuestShow)
+                SetUpQuestOpen();
             }
             else
             {

@@ -141,6 +141,18 @@ public class BackupTests
 	}
 
 	[Fact]
+	public void AQuestFinishedPastLevelThreeGivesNewScrollsAndOpensTheNextQuest()
+	{
+		Session s = new Session("PCVersion", "--backup");
+		AssassinMainLoopBackUp r = s.Play<AssassinMainLoopBackUp>("click");
+		s.Run("frames 60\nkey space\nframes 90\nmouse 600 400\nframes 1");
+		// Past level 3 a quest pays no level-up, yet still brings new scrolls and the next quest.
+		r.XPLevelNo = 4;
+		for (int i = 0; i < 3; i++) s.Run(Aim(r, r.ReedBuck[0]) + "click 600 400");
+		Assert.True(r.QuestComplete && r.ScrollQuestShow && r.QuestLionNo == 1 && r.XPLevelNo == 4);
+	}
+
+	[Fact]
 	public void JeepIsEnteredDrivenAndItsRifleScopedZoomedAndFired()
 	{
 		Session s = new Session("PCVersion", "--backup");
