@@ -1536,7 +1536,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
                     RaptorRunLeap[RapLoop] = true;
                     RaptorCallSound[RapLoop].Play();
                     for (iLoop = 0; iLoop <= 2; iLoop++)
-                      if ((!RaptorRun[iLoop]) && (!RaptorDead[RapLoop]) && (!RaptorDying[RapLoop]))
+                      if ((!RaptorRun[iLoop]) && (!RaptorDead[iLoop]) && (!RaptorDying[iLoop]))
                       {
                         RaptorAnimation[iLoop].CrossFade("RaptorRun");
                         RaptorRun[iLoop] = true;
