@@ -1034,7 +1034,7 @@ public class AssassinMenuMainLoop : MonoBehaviour
 		
 		MenuSungaImage.enabled = true;
 		
-		UpgradesButtonImage.enabled = true;
+		UpgradesButtonImage.enabled = !ArcadePlay;
 		
 		MenuCamera.enabled = true;
 		

@@ -130,6 +130,11 @@ public class MenuTests
 		}
 		s.Run(Menu + "ShopWildebeestItemClicked");
 		Assert.True(O("ShopConfirmObj").active);
+
+		// Arcade play hides the upgrades, so a click on their place opens no shop.
+		s.Start("PCVersion", "ArcadePlay");
+		s.Run("frames 40\nclick UpgradesButtonImage");
+		Assert.False(T("UpgradesButtonImage").enabled || O("ShopSQBackGroundObj").active);
 	}
 
 	[Fact]
