@@ -60,6 +60,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 							ScarabTransform[ScLoop].rotation =rotation;
 							
 							ScarabFocusAmount[ScLoop] =  Random.Range(0.000005f,0.0001f);
+							ScarabCurrentFocus[ScLoop] = 0;
 							ScarabMaxFocusAmount[ScLoop] =  Random.Range(0.001f,0.05f);
 							
 							ScarabSpeed[ScLoop] =   Random.Range(0.02f,0.051f);
