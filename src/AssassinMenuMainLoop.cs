@@ -2196,24 +2196,24 @@ public class AssassinMenuMainLoop : MonoBehaviour
 		// This is the default frame rate used to compute deltaTime in Start.
 		frameRate = 30;
 		QuestLevel1Amounts = new UnityScript.Lang.Array(new object[]{
-	(int)(0),
-	(int)(1),
-	(int)(1),
-	(int)(1),
-	(int)(1),
-	(int)(1),
-	(int)(1),
-	(int)(1),
-	(int)(2),
-	(int)(2),
-	(int)(2),
-	(int)(2),
-	(int)(2),
-	(int)(2),
-	(int)(3),
-	(int)(3),
-	(int)(3),
-	(int)(3),
-	(int)(3)});
+	0,
+	1,
+	1,
+	1,
+	1,
+	1,
+	1,
+	1,
+	2,
+	2,
+	2,
+	2,
+	2,
+	2,
+	3,
+	3,
+	3,
+	3,
+	3});
 	}
 }
