@@ -388,168 +388,135 @@ public class AssassinMenuMainLoop : MonoBehaviour
 		// units for that resolution.
 		if((IpadVersion || OurScreenWidth == 1024))
 		{
-			Vector3 v = default(Vector3);
-			v = ScrollMenuTransform.localPosition;
+			Vector3 v = ScrollMenuTransform.localPosition;
 			v.z = 237;
 			ScrollMenuTransform.localPosition = v;
 			
-			Vector3 x = default(Vector3);
-			x = MenuCameraTransform.position;
+			Vector3 x = MenuCameraTransform.position;
 			x.z = 468;
 			MenuCameraTransform.position = x;
 			
-			Vector3 z = default(Vector3);
-			z = ShopSQBackgorundTrans.localScale;
+			Vector3 z = ShopSQBackgorundTrans.localScale;
 			z.x = 1066;
 			ShopSQBackgorundTrans.localScale = z;
 			
-			Vector3 au = default(Vector3);
-			au = ShopSQBackgorundTrans.localScale;
+			Vector3 au = ShopSQBackgorundTrans.localScale;
 			au.y = 800;
 			ShopSQBackgorundTrans.localScale = au;
 			
-			Rect aw = default(Rect);
-			aw = MenuBackGroundImage.pixelInset;
+			Rect aw = MenuBackGroundImage.pixelInset;
 			aw.width = 1024;
 			MenuBackGroundImage.pixelInset = aw;
 			
-			Rect ay = default(Rect);
-			ay = MenuBackGroundImage.pixelInset;
+			Rect ay = MenuBackGroundImage.pixelInset;
 			ay.height = 768;
 			MenuBackGroundImage.pixelInset = ay;
 			
-			Vector2 ba = default(Vector2);
-			ba = MenuPlayButtonText.pixelOffset;
+			Vector2 ba = MenuPlayButtonText.pixelOffset;
 			ba.x = 520;
 			MenuPlayButtonText.pixelOffset = ba;
 			
-			Vector2 bc = default(Vector2);
-			bc = MenuPlayButtonText.pixelOffset;
+			Vector2 bc = MenuPlayButtonText.pixelOffset;
 			bc.y = 460;
 			MenuPlayButtonText.pixelOffset = bc;
 			
-			Vector2 be = default(Vector2);
-			be = MenuAwardsButtonText.pixelOffset;
+			Vector2 be = MenuAwardsButtonText.pixelOffset;
 			be.x = 520;
 			MenuAwardsButtonText.pixelOffset = be;
 			
-			Vector2 bg = default(Vector2);
-			bg = MenuAwardsButtonText.pixelOffset;
+			Vector2 bg = MenuAwardsButtonText.pixelOffset;
 			bg.y = 390;
 			MenuAwardsButtonText.pixelOffset = bg;
 			
-			Vector2 bi = default(Vector2);
-			bi = MenuLeaderButtonText.pixelOffset;
+			Vector2 bi = MenuLeaderButtonText.pixelOffset;
 			bi.x = 520;
 			MenuLeaderButtonText.pixelOffset = bi;
 			
-			Vector2 bk = default(Vector2);
-			bk = MenuLeaderButtonText.pixelOffset;
+			Vector2 bk = MenuLeaderButtonText.pixelOffset;
 			bk.y = 315;
 			MenuLeaderButtonText.pixelOffset = bk;
 			
-			Rect bm = default(Rect);
-			bm = MenuPlayButtonImage.pixelInset;
+			Rect bm = MenuPlayButtonImage.pixelInset;
 			bm.x = 455;
 			MenuPlayButtonImage.pixelInset = bm;
 			
-			Rect bo = default(Rect);
-			bo = MenuPlayButtonImage.pixelInset;
+			Rect bo = MenuPlayButtonImage.pixelInset;
 			bo.y = 435;
 			MenuPlayButtonImage.pixelInset = bo;
 			
-			Rect bq = default(Rect);
-			bq = MenuAwardsButtonImage.pixelInset;
+			Rect bq = MenuAwardsButtonImage.pixelInset;
 			bq.x = 430;
 			MenuAwardsButtonImage.pixelInset = bq;
 			
-			Rect bs = default(Rect);
-			bs = MenuAwardsButtonImage.pixelInset;
+			Rect bs = MenuAwardsButtonImage.pixelInset;
 			bs.y = 365;
 			MenuAwardsButtonImage.pixelInset = bs;
 			
-			Rect bu = default(Rect);
-			bu = MenuLeaderButtonImage.pixelInset;
+			Rect bu = MenuLeaderButtonImage.pixelInset;
 			bu.x = 390;
 			MenuLeaderButtonImage.pixelInset = bu;
 			
-			Rect bw = default(Rect);
-			bw = MenuLeaderButtonImage.pixelInset;
+			Rect bw = MenuLeaderButtonImage.pixelInset;
 			bw.y = 290;
 			MenuLeaderButtonImage.pixelInset = bw;
 			
-			Rect by = default(Rect);
-			by = FadeOutImage.pixelInset;
+			Rect by = FadeOutImage.pixelInset;
 			by.width = 1024;
 			FadeOutImage.pixelInset = by;
 			
-			Rect ca = default(Rect);
-			ca = FadeOutImage.pixelInset;
+			Rect ca = FadeOutImage.pixelInset;
 			ca.height = 768;
 			FadeOutImage.pixelInset = ca;
 			
-			Rect cc = default(Rect);
-			cc = MenuMainLoadImage.pixelInset;
+			Rect cc = MenuMainLoadImage.pixelInset;
 			cc.x = 388;
 			MenuMainLoadImage.pixelInset = cc;
 			
-			Rect ce = default(Rect);
-			ce = MenuMainLoadImage.pixelInset;
+			Rect ce = MenuMainLoadImage.pixelInset;
 			ce.y = 270;
 			MenuMainLoadImage.pixelInset = ce;
 			
-			Rect cg = default(Rect);
-			cg = MenuMainLoadImage.pixelInset;
+			Rect cg = MenuMainLoadImage.pixelInset;
 			cg.width = 256;
 			MenuMainLoadImage.pixelInset = cg;
 			
-			Rect ci = default(Rect);
-			ci = MenuMainLoadImage.pixelInset;
+			Rect ci = MenuMainLoadImage.pixelInset;
 			ci.height = 256;
 			MenuMainLoadImage.pixelInset = ci;
 			
-			Vector3 ck = default(Vector3);
-			ck = MenuLoadingTrans.position;
+			Vector3 ck = MenuLoadingTrans.position;
 			ck.x = 0.52f;
 			MenuLoadingTrans.position = ck;
 			
-			Vector3 cm = default(Vector3);
-			cm = MenuLoadingTrans.position;
+			Vector3 cm = MenuLoadingTrans.position;
 			cm.y = 0.375f;
 			MenuLoadingTrans.position = cm;
 			
-			Vector3 co = default(Vector3);
-			co = MenuLoadingTrans.localScale;
+			Vector3 co = MenuLoadingTrans.localScale;
 			co.x = 0.2f;
 			MenuLoadingTrans.localScale = co;
 			
-			Vector3 cq = default(Vector3);
-			cq = MenuLoadingTrans.localScale;
+			Vector3 cq = MenuLoadingTrans.localScale;
 			cq.y = 0.3f;
 			MenuLoadingTrans.localScale = cq;
 			
-			Vector2 cs = default(Vector2);
-			cs = MenuSungaText.pixelOffset;
+			Vector2 cs = MenuSungaText.pixelOffset;
 			cs.x = 405;
 			MenuSungaText.pixelOffset = cs;
 			
-			Vector2 cu = default(Vector2);
-			cu = MenuSungaText.pixelOffset;
+			Vector2 cu = MenuSungaText.pixelOffset;
 			cu.y = 225;
 			MenuSungaText.pixelOffset = cu;
 			
-			Rect cw = default(Rect);
-			cw = MenuSungaImage.pixelInset;
+			Rect cw = MenuSungaImage.pixelInset;
 			cw.x = 350;
 			MenuSungaImage.pixelInset = cw;
 			
-			Rect cy = default(Rect);
-			cy = MenuSungaImage.pixelInset;
+			Rect cy = MenuSungaImage.pixelInset;
 			cy.y = 200;
 			MenuSungaImage.pixelInset = cy;
 			
-			Vector2 da = default(Vector2);
-			da = FPSImage.pixelOffset;
+			Vector2 da = FPSImage.pixelOffset;
 			da.y = 750;
 			FPSImage.pixelOffset = da;
 		}
@@ -557,86 +524,70 @@ public class AssassinMenuMainLoop : MonoBehaviour
 		// Layout for a 480-wide screen or an iPhone flag.
 		if((IphoneVersion || OurScreenWidth == 480))
 		{
-			Rect dc = default(Rect);
-			dc = MenuBackGroundImage.pixelInset;
+			Rect dc = MenuBackGroundImage.pixelInset;
 			dc.width = 480;
 			MenuBackGroundImage.pixelInset = dc;
 			
-			Rect de = default(Rect);
-			de = MenuBackGroundImage.pixelInset;
+			Rect de = MenuBackGroundImage.pixelInset;
 			de.height = 320;
 			MenuBackGroundImage.pixelInset = de;
 			
-			Vector3 dg = default(Vector3);
-			dg = ShopSQBackgorundTrans.localScale;
+			Vector3 dg = ShopSQBackgorundTrans.localScale;
 			dg.x = 1200;
 			ShopSQBackgorundTrans.localScale = dg;
 			
-			Vector3 di = default(Vector3);
-			di = ShopSQBackgorundTrans.localScale;
+			Vector3 di = ShopSQBackgorundTrans.localScale;
 			di.y = 800;
 			ShopSQBackgorundTrans.localScale = di;
 			
-			Vector3 dk = default(Vector3);
-			dk = ScrollMenuTransform.localPosition;
+			Vector3 dk = ScrollMenuTransform.localPosition;
 			dk.z = 238.2f;
 			ScrollMenuTransform.localPosition = dk;
 			
-			Rect dm = default(Rect);
-			dm = UpgradesButtonImage.pixelInset;
+			Rect dm = UpgradesButtonImage.pixelInset;
 			dm.x = 290;
 			UpgradesButtonImage.pixelInset = dm;
 			
-			Rect @do = default(Rect);
-			@do = UpgradesButtonImage.pixelInset;
+			Rect @do = UpgradesButtonImage.pixelInset;
 			@do.y = 0;
 			UpgradesButtonImage.pixelInset = @do;
 			
-			Rect dq = default(Rect);
-			dq = UpgradesButtonImage.pixelInset;
+			Rect dq = UpgradesButtonImage.pixelInset;
 			dq.width = 80;
 			UpgradesButtonImage.pixelInset = dq;
 			
-			Rect ds = default(Rect);
-			ds = UpgradesButtonImage.pixelInset;
+			Rect ds = UpgradesButtonImage.pixelInset;
 			ds.height = 80;
 			UpgradesButtonImage.pixelInset = ds;
 			
-			Rect du = default(Rect);
-			du = FadeOutImage.pixelInset;
+			Rect du = FadeOutImage.pixelInset;
 			du.width = 480;
 			FadeOutImage.pixelInset = du;
 			
-			Rect dw = default(Rect);
-			dw = FadeOutImage.pixelInset;
+			Rect dw = FadeOutImage.pixelInset;
 			dw.height = 320;
 			FadeOutImage.pixelInset = dw;
 			
-			Vector2 dy = default(Vector2);
-			dy = FPSImage.pixelOffset;
+			Vector2 dy = FPSImage.pixelOffset;
 			dy.y = 300;
 			FPSImage.pixelOffset = dy;
 		}
 		
 		// These last assignments always run, so the background and fade image match the actual
 		// screen size. They replace the fixed 1024x768 or 480x320 sizes set above.
-		Rect ea = default(Rect);
-		ea = MenuBackGroundImage.pixelInset;
+		Rect ea = MenuBackGroundImage.pixelInset;
 		ea.width = Screen.width;
 		MenuBackGroundImage.pixelInset = ea;
 		
-		Rect ec = default(Rect);
-		ec = MenuBackGroundImage.pixelInset;
+		Rect ec = MenuBackGroundImage.pixelInset;
 		ec.height = Screen.height;
 		MenuBackGroundImage.pixelInset = ec;
 		
-		Rect ee = default(Rect);
-		ee = FadeOutImage.pixelInset;
+		Rect ee = FadeOutImage.pixelInset;
 		ee.width = Screen.width;
 		FadeOutImage.pixelInset = ee;
 		
-		Rect eg = default(Rect);
-		eg = FadeOutImage.pixelInset;
+		Rect eg = FadeOutImage.pixelInset;
 		eg.height = Screen.height;
 		FadeOutImage.pixelInset = eg;
 	}
@@ -990,15 +941,13 @@ public class AssassinMenuMainLoop : MonoBehaviour
 		
 		if((IpadVersion || OurScreenWidth == 1024))
 		{
-			Vector3 v = default(Vector3);
-			v = ScrollMenuTransform.localPosition;
+			Vector3 v = ScrollMenuTransform.localPosition;
 			v.z = 237;
 			ScrollMenuTransform.localPosition = v;
 		}
 		else
 		{
-			Vector3 y = default(Vector3);
-			y = ScrollMenuTransform.localPosition;
+			Vector3 y = ScrollMenuTransform.localPosition;
 			y.z = 238.2f;
 			ScrollMenuTransform.localPosition = y;
 		}
@@ -1920,33 +1869,25 @@ public class AssassinMenuMainLoop : MonoBehaviour
 			{
 				if((MacVersion || PCVersion))
 				{
-					Vector2 Play = default(Vector2);
-					
-					Play = MenuPlayButtonText.pixelOffset;
+					Vector2 Play = MenuPlayButtonText.pixelOffset;
 					
 					Play.y = 380;
 					
 					MenuPlayButtonText.pixelOffset = Play;
 					
-					Rect PlayTexture = default(Rect);
-					
-					PlayTexture = MenuPlayButtonImage.pixelInset;
+					Rect PlayTexture = MenuPlayButtonImage.pixelInset;
 					
 					PlayTexture.y = 354;
 					
 					MenuPlayButtonImage.pixelInset = PlayTexture;
 					
-					Rect PlayAbove = default(Rect);
-					
-					PlayAbove = MenuPlayAboveImage.pixelInset;
+					Rect PlayAbove = MenuPlayAboveImage.pixelInset;
 					
 					PlayAbove.x = 490;
 					
 					MenuPlayAboveImage.pixelInset = PlayAbove;
 					
-					Rect PlayAbove2 = default(Rect);
-					
-					PlayAbove2 = MenuPlayAboveImage.pixelInset;
+					Rect PlayAbove2 = MenuPlayAboveImage.pixelInset;
 					
 					PlayAbove2.y = 420;
 					
@@ -1958,17 +1899,13 @@ public class AssassinMenuMainLoop : MonoBehaviour
 				}
 				else
 				{
-					Vector2 Play = default(Vector2);
-					
-					Play = MenuPlayButtonText.pixelOffset;
+					Vector2 Play = MenuPlayButtonText.pixelOffset;
 					
 					Play.y = 165;
 					
 					MenuPlayButtonText.pixelOffset = Play;
 					
-					Rect PlayTexture = default(Rect);
-					
-					PlayTexture = MenuPlayButtonImage.pixelInset;
+					Rect PlayTexture = MenuPlayButtonImage.pixelInset;
 					
 					PlayTexture.y = 138;
 					
@@ -2052,9 +1989,7 @@ public class AssassinMenuMainLoop : MonoBehaviour
 		// subtracting FadeSpeed.
 		FadeDir = -1;
 
-		Color col = default(Color);
-		
-		col = FadeOutImage.color;
+		Color col = FadeOutImage.color;
 		
 		col.a = Alpha;
 		
@@ -2069,9 +2004,7 @@ public class AssassinMenuMainLoop : MonoBehaviour
 		{
 			Alpha -= FadeSpeed;
 			
-			Color col = default(Color);
-			
-			col = FadeOutImage.color;
+			Color col = FadeOutImage.color;
 			
 			col.a = Alpha;
 			
