@@ -388,208 +388,208 @@ public class AssassinMenuMainLoop : MonoBehaviour
 		// units for that resolution.
 		if((IpadVersion || OurScreenWidth == 1024))
 		{
-			Vector3 v = ScrollMenuTransform.localPosition;
-			v.z = 237;
-			ScrollMenuTransform.localPosition = v;
+			Vector3 ScrollPosition = ScrollMenuTransform.localPosition;
+			ScrollPosition.z = 237;
+			ScrollMenuTransform.localPosition = ScrollPosition;
 			
-			Vector3 x = MenuCameraTransform.position;
-			x.z = 468;
-			MenuCameraTransform.position = x;
+			Vector3 CameraPosition = MenuCameraTransform.position;
+			CameraPosition.z = 468;
+			MenuCameraTransform.position = CameraPosition;
 			
-			Vector3 z = ShopSQBackgorundTrans.localScale;
-			z.x = 1066;
-			ShopSQBackgorundTrans.localScale = z;
+			Vector3 ShopBackGroundScale = ShopSQBackgorundTrans.localScale;
+			ShopBackGroundScale.x = 1066;
+			ShopSQBackgorundTrans.localScale = ShopBackGroundScale;
 			
-			Vector3 au = ShopSQBackgorundTrans.localScale;
-			au.y = 800;
-			ShopSQBackgorundTrans.localScale = au;
+			ShopBackGroundScale = ShopSQBackgorundTrans.localScale;
+			ShopBackGroundScale.y = 800;
+			ShopSQBackgorundTrans.localScale = ShopBackGroundScale;
 			
-			Rect aw = MenuBackGroundImage.pixelInset;
-			aw.width = 1024;
-			MenuBackGroundImage.pixelInset = aw;
+			Rect BackGroundInset = MenuBackGroundImage.pixelInset;
+			BackGroundInset.width = 1024;
+			MenuBackGroundImage.pixelInset = BackGroundInset;
 			
-			Rect ay = MenuBackGroundImage.pixelInset;
-			ay.height = 768;
-			MenuBackGroundImage.pixelInset = ay;
+			BackGroundInset = MenuBackGroundImage.pixelInset;
+			BackGroundInset.height = 768;
+			MenuBackGroundImage.pixelInset = BackGroundInset;
 			
-			Vector2 ba = MenuPlayButtonText.pixelOffset;
-			ba.x = 520;
-			MenuPlayButtonText.pixelOffset = ba;
+			Vector2 PlayTextOffset = MenuPlayButtonText.pixelOffset;
+			PlayTextOffset.x = 520;
+			MenuPlayButtonText.pixelOffset = PlayTextOffset;
 			
-			Vector2 bc = MenuPlayButtonText.pixelOffset;
-			bc.y = 460;
-			MenuPlayButtonText.pixelOffset = bc;
+			PlayTextOffset = MenuPlayButtonText.pixelOffset;
+			PlayTextOffset.y = 460;
+			MenuPlayButtonText.pixelOffset = PlayTextOffset;
 			
-			Vector2 be = MenuAwardsButtonText.pixelOffset;
-			be.x = 520;
-			MenuAwardsButtonText.pixelOffset = be;
+			Vector2 AwardsTextOffset = MenuAwardsButtonText.pixelOffset;
+			AwardsTextOffset.x = 520;
+			MenuAwardsButtonText.pixelOffset = AwardsTextOffset;
 			
-			Vector2 bg = MenuAwardsButtonText.pixelOffset;
-			bg.y = 390;
-			MenuAwardsButtonText.pixelOffset = bg;
+			AwardsTextOffset = MenuAwardsButtonText.pixelOffset;
+			AwardsTextOffset.y = 390;
+			MenuAwardsButtonText.pixelOffset = AwardsTextOffset;
 			
-			Vector2 bi = MenuLeaderButtonText.pixelOffset;
-			bi.x = 520;
-			MenuLeaderButtonText.pixelOffset = bi;
+			Vector2 LeaderTextOffset = MenuLeaderButtonText.pixelOffset;
+			LeaderTextOffset.x = 520;
+			MenuLeaderButtonText.pixelOffset = LeaderTextOffset;
 			
-			Vector2 bk = MenuLeaderButtonText.pixelOffset;
-			bk.y = 315;
-			MenuLeaderButtonText.pixelOffset = bk;
+			LeaderTextOffset = MenuLeaderButtonText.pixelOffset;
+			LeaderTextOffset.y = 315;
+			MenuLeaderButtonText.pixelOffset = LeaderTextOffset;
 			
-			Rect bm = MenuPlayButtonImage.pixelInset;
-			bm.x = 455;
-			MenuPlayButtonImage.pixelInset = bm;
+			Rect PlayInset = MenuPlayButtonImage.pixelInset;
+			PlayInset.x = 455;
+			MenuPlayButtonImage.pixelInset = PlayInset;
 			
-			Rect bo = MenuPlayButtonImage.pixelInset;
-			bo.y = 435;
-			MenuPlayButtonImage.pixelInset = bo;
+			PlayInset = MenuPlayButtonImage.pixelInset;
+			PlayInset.y = 435;
+			MenuPlayButtonImage.pixelInset = PlayInset;
 			
-			Rect bq = MenuAwardsButtonImage.pixelInset;
-			bq.x = 430;
-			MenuAwardsButtonImage.pixelInset = bq;
+			Rect AwardsInset = MenuAwardsButtonImage.pixelInset;
+			AwardsInset.x = 430;
+			MenuAwardsButtonImage.pixelInset = AwardsInset;
 			
-			Rect bs = MenuAwardsButtonImage.pixelInset;
-			bs.y = 365;
-			MenuAwardsButtonImage.pixelInset = bs;
+			AwardsInset = MenuAwardsButtonImage.pixelInset;
+			AwardsInset.y = 365;
+			MenuAwardsButtonImage.pixelInset = AwardsInset;
 			
-			Rect bu = MenuLeaderButtonImage.pixelInset;
-			bu.x = 390;
-			MenuLeaderButtonImage.pixelInset = bu;
+			Rect LeaderInset = MenuLeaderButtonImage.pixelInset;
+			LeaderInset.x = 390;
+			MenuLeaderButtonImage.pixelInset = LeaderInset;
 			
-			Rect bw = MenuLeaderButtonImage.pixelInset;
-			bw.y = 290;
-			MenuLeaderButtonImage.pixelInset = bw;
+			LeaderInset = MenuLeaderButtonImage.pixelInset;
+			LeaderInset.y = 290;
+			MenuLeaderButtonImage.pixelInset = LeaderInset;
 			
-			Rect by = FadeOutImage.pixelInset;
-			by.width = 1024;
-			FadeOutImage.pixelInset = by;
+			Rect FadeInset = FadeOutImage.pixelInset;
+			FadeInset.width = 1024;
+			FadeOutImage.pixelInset = FadeInset;
 			
-			Rect ca = FadeOutImage.pixelInset;
-			ca.height = 768;
-			FadeOutImage.pixelInset = ca;
+			FadeInset = FadeOutImage.pixelInset;
+			FadeInset.height = 768;
+			FadeOutImage.pixelInset = FadeInset;
 			
-			Rect cc = MenuMainLoadImage.pixelInset;
-			cc.x = 388;
-			MenuMainLoadImage.pixelInset = cc;
+			Rect MainLoadInset = MenuMainLoadImage.pixelInset;
+			MainLoadInset.x = 388;
+			MenuMainLoadImage.pixelInset = MainLoadInset;
 			
-			Rect ce = MenuMainLoadImage.pixelInset;
-			ce.y = 270;
-			MenuMainLoadImage.pixelInset = ce;
+			MainLoadInset = MenuMainLoadImage.pixelInset;
+			MainLoadInset.y = 270;
+			MenuMainLoadImage.pixelInset = MainLoadInset;
 			
-			Rect cg = MenuMainLoadImage.pixelInset;
-			cg.width = 256;
-			MenuMainLoadImage.pixelInset = cg;
+			MainLoadInset = MenuMainLoadImage.pixelInset;
+			MainLoadInset.width = 256;
+			MenuMainLoadImage.pixelInset = MainLoadInset;
 			
-			Rect ci = MenuMainLoadImage.pixelInset;
-			ci.height = 256;
-			MenuMainLoadImage.pixelInset = ci;
+			MainLoadInset = MenuMainLoadImage.pixelInset;
+			MainLoadInset.height = 256;
+			MenuMainLoadImage.pixelInset = MainLoadInset;
 			
-			Vector3 ck = MenuLoadingTrans.position;
-			ck.x = 0.52f;
-			MenuLoadingTrans.position = ck;
+			Vector3 LoadingPosition = MenuLoadingTrans.position;
+			LoadingPosition.x = 0.52f;
+			MenuLoadingTrans.position = LoadingPosition;
 			
-			Vector3 cm = MenuLoadingTrans.position;
-			cm.y = 0.375f;
-			MenuLoadingTrans.position = cm;
+			LoadingPosition = MenuLoadingTrans.position;
+			LoadingPosition.y = 0.375f;
+			MenuLoadingTrans.position = LoadingPosition;
 			
-			Vector3 co = MenuLoadingTrans.localScale;
-			co.x = 0.2f;
-			MenuLoadingTrans.localScale = co;
+			Vector3 LoadingScale = MenuLoadingTrans.localScale;
+			LoadingScale.x = 0.2f;
+			MenuLoadingTrans.localScale = LoadingScale;
 			
-			Vector3 cq = MenuLoadingTrans.localScale;
-			cq.y = 0.3f;
-			MenuLoadingTrans.localScale = cq;
+			LoadingScale = MenuLoadingTrans.localScale;
+			LoadingScale.y = 0.3f;
+			MenuLoadingTrans.localScale = LoadingScale;
 			
-			Vector2 cs = MenuSungaText.pixelOffset;
-			cs.x = 405;
-			MenuSungaText.pixelOffset = cs;
+			Vector2 SungaTextOffset = MenuSungaText.pixelOffset;
+			SungaTextOffset.x = 405;
+			MenuSungaText.pixelOffset = SungaTextOffset;
 			
-			Vector2 cu = MenuSungaText.pixelOffset;
-			cu.y = 225;
-			MenuSungaText.pixelOffset = cu;
+			SungaTextOffset = MenuSungaText.pixelOffset;
+			SungaTextOffset.y = 225;
+			MenuSungaText.pixelOffset = SungaTextOffset;
 			
-			Rect cw = MenuSungaImage.pixelInset;
-			cw.x = 350;
-			MenuSungaImage.pixelInset = cw;
+			Rect SungaInset = MenuSungaImage.pixelInset;
+			SungaInset.x = 350;
+			MenuSungaImage.pixelInset = SungaInset;
 			
-			Rect cy = MenuSungaImage.pixelInset;
-			cy.y = 200;
-			MenuSungaImage.pixelInset = cy;
+			SungaInset = MenuSungaImage.pixelInset;
+			SungaInset.y = 200;
+			MenuSungaImage.pixelInset = SungaInset;
 			
-			Vector2 da = FPSImage.pixelOffset;
-			da.y = 750;
-			FPSImage.pixelOffset = da;
+			Vector2 FPSOffset = FPSImage.pixelOffset;
+			FPSOffset.y = 750;
+			FPSImage.pixelOffset = FPSOffset;
 		}
 		
 		// Layout for a 480-wide screen or an iPhone flag.
 		if((IphoneVersion || OurScreenWidth == 480))
 		{
-			Rect dc = MenuBackGroundImage.pixelInset;
-			dc.width = 480;
-			MenuBackGroundImage.pixelInset = dc;
+			Rect BackGroundInset = MenuBackGroundImage.pixelInset;
+			BackGroundInset.width = 480;
+			MenuBackGroundImage.pixelInset = BackGroundInset;
 			
-			Rect de = MenuBackGroundImage.pixelInset;
-			de.height = 320;
-			MenuBackGroundImage.pixelInset = de;
+			BackGroundInset = MenuBackGroundImage.pixelInset;
+			BackGroundInset.height = 320;
+			MenuBackGroundImage.pixelInset = BackGroundInset;
 			
-			Vector3 dg = ShopSQBackgorundTrans.localScale;
-			dg.x = 1200;
-			ShopSQBackgorundTrans.localScale = dg;
+			Vector3 ShopBackGroundScale = ShopSQBackgorundTrans.localScale;
+			ShopBackGroundScale.x = 1200;
+			ShopSQBackgorundTrans.localScale = ShopBackGroundScale;
 			
-			Vector3 di = ShopSQBackgorundTrans.localScale;
-			di.y = 800;
-			ShopSQBackgorundTrans.localScale = di;
+			ShopBackGroundScale = ShopSQBackgorundTrans.localScale;
+			ShopBackGroundScale.y = 800;
+			ShopSQBackgorundTrans.localScale = ShopBackGroundScale;
 			
-			Vector3 dk = ScrollMenuTransform.localPosition;
-			dk.z = 238.2f;
-			ScrollMenuTransform.localPosition = dk;
+			Vector3 ScrollPosition = ScrollMenuTransform.localPosition;
+			ScrollPosition.z = 238.2f;
+			ScrollMenuTransform.localPosition = ScrollPosition;
 			
-			Rect dm = UpgradesButtonImage.pixelInset;
-			dm.x = 290;
-			UpgradesButtonImage.pixelInset = dm;
+			Rect UpgradesInset = UpgradesButtonImage.pixelInset;
+			UpgradesInset.x = 290;
+			UpgradesButtonImage.pixelInset = UpgradesInset;
 			
-			Rect @do = UpgradesButtonImage.pixelInset;
-			@do.y = 0;
-			UpgradesButtonImage.pixelInset = @do;
+			UpgradesInset = UpgradesButtonImage.pixelInset;
+			UpgradesInset.y = 0;
+			UpgradesButtonImage.pixelInset = UpgradesInset;
 			
-			Rect dq = UpgradesButtonImage.pixelInset;
-			dq.width = 80;
-			UpgradesButtonImage.pixelInset = dq;
+			UpgradesInset = UpgradesButtonImage.pixelInset;
+			UpgradesInset.width = 80;
+			UpgradesButtonImage.pixelInset = UpgradesInset;
 			
-			Rect ds = UpgradesButtonImage.pixelInset;
-			ds.height = 80;
-			UpgradesButtonImage.pixelInset = ds;
+			UpgradesInset = UpgradesButtonImage.pixelInset;
+			UpgradesInset.height = 80;
+			UpgradesButtonImage.pixelInset = UpgradesInset;
 			
-			Rect du = FadeOutImage.pixelInset;
-			du.width = 480;
-			FadeOutImage.pixelInset = du;
+			Rect FadeInset = FadeOutImage.pixelInset;
+			FadeInset.width = 480;
+			FadeOutImage.pixelInset = FadeInset;
 			
-			Rect dw = FadeOutImage.pixelInset;
-			dw.height = 320;
-			FadeOutImage.pixelInset = dw;
+			FadeInset = FadeOutImage.pixelInset;
+			FadeInset.height = 320;
+			FadeOutImage.pixelInset = FadeInset;
 			
-			Vector2 dy = FPSImage.pixelOffset;
-			dy.y = 300;
-			FPSImage.pixelOffset = dy;
+			Vector2 FPSOffset = FPSImage.pixelOffset;
+			FPSOffset.y = 300;
+			FPSImage.pixelOffset = FPSOffset;
 		}
 		
 		// These last assignments always run, so the background and fade image match the actual
 		// screen size. They replace the fixed 1024x768 or 480x320 sizes set above.
-		Rect ea = MenuBackGroundImage.pixelInset;
-		ea.width = Screen.width;
-		MenuBackGroundImage.pixelInset = ea;
+		Rect ScreenBackGroundInset = MenuBackGroundImage.pixelInset;
+		ScreenBackGroundInset.width = Screen.width;
+		MenuBackGroundImage.pixelInset = ScreenBackGroundInset;
 		
-		Rect ec = MenuBackGroundImage.pixelInset;
-		ec.height = Screen.height;
-		MenuBackGroundImage.pixelInset = ec;
+		ScreenBackGroundInset = MenuBackGroundImage.pixelInset;
+		ScreenBackGroundInset.height = Screen.height;
+		MenuBackGroundImage.pixelInset = ScreenBackGroundInset;
 		
-		Rect ee = FadeOutImage.pixelInset;
-		ee.width = Screen.width;
-		FadeOutImage.pixelInset = ee;
+		Rect ScreenFadeInset = FadeOutImage.pixelInset;
+		ScreenFadeInset.width = Screen.width;
+		FadeOutImage.pixelInset = ScreenFadeInset;
 		
-		Rect eg = FadeOutImage.pixelInset;
-		eg.height = Screen.height;
-		FadeOutImage.pixelInset = eg;
+		ScreenFadeInset = FadeOutImage.pixelInset;
+		ScreenFadeInset.height = Screen.height;
+		FadeOutImage.pixelInset = ScreenFadeInset;
 	}
 
     public virtual void  Prefs ()
@@ -941,15 +941,15 @@ public class AssassinMenuMainLoop : MonoBehaviour
 		
 		if((IpadVersion || OurScreenWidth == 1024))
 		{
-			Vector3 v = ScrollMenuTransform.localPosition;
-			v.z = 237;
-			ScrollMenuTransform.localPosition = v;
+			Vector3 ScrollPosition = ScrollMenuTransform.localPosition;
+			ScrollPosition.z = 237;
+			ScrollMenuTransform.localPosition = ScrollPosition;
 		}
 		else
 		{
-			Vector3 y = ScrollMenuTransform.localPosition;
-			y.z = 238.2f;
-			ScrollMenuTransform.localPosition = y;
+			Vector3 ScrollPosition = ScrollMenuTransform.localPosition;
+			ScrollPosition.z = 238.2f;
+			ScrollMenuTransform.localPosition = ScrollPosition;
 		}
 		
 		MenuBackGroundImage.enabled = true;
@@ -1887,11 +1887,11 @@ public class AssassinMenuMainLoop : MonoBehaviour
 					
 					MenuPlayAboveImage.pixelInset = PlayAbove;
 					
-					Rect PlayAbove2 = MenuPlayAboveImage.pixelInset;
+					PlayAbove = MenuPlayAboveImage.pixelInset;
 					
-					PlayAbove2.y = 420;
+					PlayAbove.y = 420;
 					
-					MenuPlayAboveImage.pixelInset = PlayAbove2;
+					MenuPlayAboveImage.pixelInset = PlayAbove;
 					
 					MenuQuitImage.enabled = true;
 					
