@@ -82,9 +82,8 @@ public class SeagullAI : MonoBehaviour
 		// after 2 seconds.
 		dead = true;
 		rigidbody.useGravity = true;
-		int num = -10;
 		Vector3 velocity = rigidbody.velocity;
-		velocity.y = num;
+		velocity.y = -10;
 		rigidbody.velocity = velocity;
 		anim.animation.Stop();
 		UnityEngine.Object.Destroy(gameObject,2);
