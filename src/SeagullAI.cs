@@ -39,12 +39,12 @@ public class SeagullAI : MonoBehaviour
 		// list is untyped.
 		int length = Core.waypointList.length;
 		SeagullAI seagullAI = this;
-		object obj = Core.waypointList[UnityEngine.Random.Range(0, length)];
-		if (!(obj is Transform[]))
+		object path = Core.waypointList[UnityEngine.Random.Range(0, length)];
+		if (!(path is Transform[]))
 		{
-			obj = RuntimeServices.Coerce(obj,typeof(Transform[]));
+			path = RuntimeServices.Coerce(path,typeof(Transform[]));
 		}
-		seagullAI.waypoints = (Transform[])obj;
+		seagullAI.waypoints = (Transform[])path;
 		// The integer overload excludes the maximum, so the speed is 6 to 11.
 		moveSpeed = UnityEngine.Random.Range(6,12);
 		Core.BirdOnScene++;
@@ -54,18 +54,18 @@ public class SeagullAI : MonoBehaviour
 	{
 		if (!dead)
 		{
-			Vector3 v = transform.InverseTransformPoint(new Vector3(waypoints[currentWaypoint].position.x,waypoints[currentWaypoint].position.y,waypoints[currentWaypoint].position.z));
+			Vector3 localTarget = transform.InverseTransformPoint(new Vector3(waypoints[currentWaypoint].position.x,waypoints[currentWaypoint].position.y,waypoints[currentWaypoint].position.z));
 			float x = waypoints[currentWaypoint].position.x;
 			float y = waypoints[currentWaypoint].position.y;
 			Vector3 position = waypoints[currentWaypoint].position;
-			Vector3 vector = new Vector3(x,y,position.z);
-			Quaternion quaternion = Quaternion.LookRotation(vector - transform.position);
-			transform.rotation = Quaternion.Slerp(transform.rotation,quaternion,UnityEngine.Time.deltaTime * rotateSpeed);
-			Vector3 vector2 = transform.TransformDirection(Vector3.forward);
-			transform.position = transform.position + vector2 * moveSpeed * UnityEngine.Time.deltaTime;
+			Vector3 target = new Vector3(x,y,position.z);
+			Quaternion targetRotation = Quaternion.LookRotation(target - transform.position);
+			transform.rotation = Quaternion.Slerp(transform.rotation,targetRotation,UnityEngine.Time.deltaTime * rotateSpeed);
+			Vector3 forward = transform.TransformDirection(Vector3.forward);
+			transform.position = transform.position + forward * moveSpeed * UnityEngine.Time.deltaTime;
 			// Only the distance is used: within 10 of the waypoint, the gull moves on to the next
 			// one and wraps to the first.
-			if (!(v.magnitude >= 10))
+			if (!(localTarget.magnitude >= 10))
 			{
 				currentWaypoint++;
 				if (currentWaypoint >= waypoints.Length)
