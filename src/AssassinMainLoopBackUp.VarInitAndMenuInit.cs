@@ -366,9 +366,9 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
         PauseQuitTex.enabled = false;
         // Rewinds each scroll animation to its first frame, so the open animation starts from the
         // beginning when it is next played.
-        ScrollPauseAnimation["ScrollOpen"].time = (float)0;
-        ScrollQuestAnimation["ScrollOpen"].time = (float)0;
-        ScrollMapAnimation["ScrollOpen"].time = (float)0;
+        ScrollPauseAnimation["ScrollOpen"].time = 0;
+        ScrollQuestAnimation["ScrollOpen"].time = 0;
+        ScrollMapAnimation["ScrollOpen"].time = 0;
         QuestSungaSmImage.enabled = false;
         QuestWordText.material.color = ScrollQuestFontColour;
         QuestXCloseText.material.color = ScrollQuestFontColour;
@@ -380,7 +380,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
         QuestStoryText.material.color = ScrollQuestFontColour;
         // Places the quest scroll at its starting height before ScrollIntoQuest triggers the
         // opening quest display.
-        float num12 = (float)-0.345;
+        float num12 = -0.345f;
         Vector3 localPosition = ScrollQuestTransform.localPosition;
         float num13 =
             (
@@ -431,10 +431,10 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
         GameCamera.fieldOfView = ZoomLength;
         // The far clip plane of 60 and the fog end distance of 55 are set together. The fog ends
         // just before the clip plane, so distant geometry is hidden by fog before it is clipped.
-        GameCamera.farClipPlane = (float)60;
+        GameCamera.farClipPlane = 60;
         verticalAimingSpeed = 200;
         horizontalAimingSpeed = 200;
-        RenderSettings.fogEndDistance = (float)55;
+        RenderSettings.fogEndDistance = 55;
         FadeCutSceneInSetup();
         MenuScreen = false;
     }
@@ -487,7 +487,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
         ZoomSfx = false;
         // Sets the volume to zero as well as stopping the sound, so the jeep engine stays silent
         // if it is played again before the volume is restored.
-        JeepEngineSound.volume = (float)0;
+        JeepEngineSound.volume = 0;
         AssassinObj.SetActiveRecursively(false);
         BikeObj.SetActiveRecursively(false);
         BikeOnObj.active = false;
