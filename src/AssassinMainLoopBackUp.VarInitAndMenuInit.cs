@@ -22,14 +22,8 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
         // pixelInset.width on the property directly would not compile. Every copy-edit-assign
         // block in this file follows the same pattern.
         Rect pixelInset = XPGaugeImage.pixelInset;
-        float num =
-            (
-                pixelInset.width = width
-            );
-        Rect rect1 =
-            (
-                XPGaugeImage.pixelInset = pixelInset
-            );
+        pixelInset.width = width;
+        XPGaugeImage.pixelInset = pixelInset;
         XPTextImage.text = RuntimeServices.op_Addition(XPBarNo.ToString("f0"), "%");
         XPLevelNo = 1;
         GunClipNo = 0;
@@ -208,38 +202,17 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
             // bullets display and hides the large joystick.
             if (!IpadVersion)
             {
-                int num2 = 0;
                 Rect rect2 = GunClip128Image.pixelInset;
-                float num3 =
-                    (
-                        rect2.y = num2
-                    );
-                Rect rect3 =
-                    (
-                        GunClip128Image.pixelInset = rect2
-                    );
-                int num4 = 20;
+                rect2.y = 0;
+                GunClip128Image.pixelInset = rect2;
                 Vector2 pixelOffset = GunClipNo128Text.pixelOffset;
-                float num5 =
-                    (
-                        pixelOffset.y = num4
-                    );
-                Vector2 vector =
-                    (
-                        GunClipNo128Text.pixelOffset = pixelOffset
-                    );
+                pixelOffset.y = 20;
+                GunClipNo128Text.pixelOffset = pixelOffset;
                 JoystickOuter128Image.enabled = false;
                 Joystick128Image.enabled = false;
-                int num6 = -16;
                 Rect rect4 = GunBulletsImage.pixelInset;
-                float num7 =
-                    (
-                        rect4.y = num6
-                    );
-                Rect rect5 =
-                    (
-                        GunBulletsImage.pixelInset = rect4
-                    );
+                rect4.y = -16;
+                GunBulletsImage.pixelInset = rect4;
             }
         }
         if (IphoneVersion || OurScreenWidth == 480)
@@ -258,26 +231,12 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
             GasLevelImage.enabled = false;
             JoystickOuterImage.enabled = true;
             JoystickImage.enabled = true;
-            int num8 = 442;
             Rect rect6 = GunBulletsImage.pixelInset;
-            float num9 =
-                (
-                    rect6.x = num8
-                );
-            Rect rect7 =
-                (
-                    GunBulletsImage.pixelInset = rect6
-                );
-            int num10 = -25;
+            rect6.x = 442;
+            GunBulletsImage.pixelInset = rect6;
             Rect rect8 = GunBulletsImage.pixelInset;
-            float num11 =
-                (
-                    rect8.y = num10
-                );
-            Rect rect9 =
-                (
-                    GunBulletsImage.pixelInset = rect8
-                );
+            rect8.y = -25;
+            GunBulletsImage.pixelInset = rect8;
         }
         HealthBarImage.enabled = false;
         HealthGaugeImage.enabled = false;
@@ -380,16 +339,9 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
         QuestStoryText.material.color = ScrollQuestFontColour;
         // Places the quest scroll at its starting height before ScrollIntoQuest triggers the
         // opening quest display.
-        float num12 = -0.345f;
         Vector3 localPosition = ScrollQuestTransform.localPosition;
-        float num13 =
-            (
-                localPosition.y = num12
-            );
-        Vector3 vector2 =
-            (
-                ScrollQuestTransform.localPosition = localPosition
-            );
+        localPosition.y = -0.345f;
+        ScrollQuestTransform.localPosition = localPosition;
         BloodPosion = false;
         BloodSlash = false;
         BloodSplash = false;
