@@ -202,17 +202,17 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
             // bullets display and hides the large joystick.
             if (!IpadVersion)
             {
-                Rect rect2 = GunClip128Image.pixelInset;
-                rect2.y = 0;
-                GunClip128Image.pixelInset = rect2;
+                Rect gunClipInset = GunClip128Image.pixelInset;
+                gunClipInset.y = 0;
+                GunClip128Image.pixelInset = gunClipInset;
                 Vector2 pixelOffset = GunClipNo128Text.pixelOffset;
                 pixelOffset.y = 20;
                 GunClipNo128Text.pixelOffset = pixelOffset;
                 JoystickOuter128Image.enabled = false;
                 Joystick128Image.enabled = false;
-                Rect rect4 = GunBulletsImage.pixelInset;
-                rect4.y = -16;
-                GunBulletsImage.pixelInset = rect4;
+                Rect gunBulletsInset = GunBulletsImage.pixelInset;
+                gunBulletsInset.y = -16;
+                GunBulletsImage.pixelInset = gunBulletsInset;
             }
         }
         if (IphoneVersion || OurScreenWidth == 480)
@@ -231,12 +231,12 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
             GasLevelImage.enabled = false;
             JoystickOuterImage.enabled = true;
             JoystickImage.enabled = true;
-            Rect rect6 = GunBulletsImage.pixelInset;
-            rect6.x = 442;
-            GunBulletsImage.pixelInset = rect6;
-            Rect rect8 = GunBulletsImage.pixelInset;
-            rect8.y = -25;
-            GunBulletsImage.pixelInset = rect8;
+            Rect gunBulletsInset = GunBulletsImage.pixelInset;
+            gunBulletsInset.x = 442;
+            GunBulletsImage.pixelInset = gunBulletsInset;
+            gunBulletsInset = GunBulletsImage.pixelInset;
+            gunBulletsInset.y = -25;
+            GunBulletsImage.pixelInset = gunBulletsInset;
         }
         HealthBarImage.enabled = false;
         HealthGaugeImage.enabled = false;
