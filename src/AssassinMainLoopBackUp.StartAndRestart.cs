@@ -280,7 +280,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 			this.WildeBeastShadowRealObj[0].active = true;
 		}
 		// For example, a frameRate of 30 gives a fixed step of 1/30, about 0.033 seconds.
-		this.deltaTime = 1f / (float)this.frameRate;
+		this.deltaTime = 1f / this.frameRate;
 		this.oldTime = Time.realtimeSinceStartup;
 		{
 			Quaternion _t = new Quaternion();
@@ -296,18 +296,18 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 		this.OurScreenWidth = Screen.width;
 		// Scale factors relative to a 480 by 320 base layout; for example a 1024 by 768 screen
 		// gives TScreenX 2.133 and TScreenY 2.4.
-		this.TScreenY = (float)this.OurScreenHeight;
-		this.TScreenY /= (float)320;
-		this.TScreenX = (float)this.OurScreenWidth;
-		this.TScreenX /= (float)480;
+		this.TScreenY = this.OurScreenHeight;
+		this.TScreenY /= 320;
+		this.TScreenX = this.OurScreenWidth;
+		this.TScreenX /= 480;
 		// When both tests match, the later phone check wins, since its value is written last.
 		if((this.IpadVersion || (this.OurScreenWidth == 1024)))
 		{
-			this.TouchDist = (float)250;
+			this.TouchDist = 250;
 		}
 		if((this.IphoneVersion || (this.OurScreenWidth == 480)))
 		{
-			this.TouchDist = (float)175;
+			this.TouchDist = 175;
 		}
 		this.OurMenuScriptObj = GameObject.Find("AssasinMenuMainLoop");
 		this.OfflineAwards();
@@ -316,7 +316,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 			var _expr1 = this.XPGaugeImage.pixelInset;
 			// The saved XP value is used directly as the gauge width in pixels and also shown as a
 			// percentage.
-			_expr1.width = (float)this.XPBarNo;
+			_expr1.width = this.XPBarNo;
 			this.XPGaugeImage.pixelInset = _expr1;
 		}
 		this.XPTextImage.text = RuntimeServices.op_Addition((this.XPBarNo).ToString("f0"), "%");
