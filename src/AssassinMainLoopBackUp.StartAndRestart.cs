@@ -184,13 +184,11 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 		// The camera and both smoothed follow positions are lifted to 2 units above the player so
 		// the follow camera starts level with it instead of easing in from an old height.
 		float __0 = this.AssassinTransform.position.y + 2;
-		Vector3 __1;
 		{
 			Vector3 _t = this.CameraTransform.position;
 			_t.y = __0;
-			__1 = _t;
+			this.CameraTransform.position = _t;
 		};
-		this.CameraTransform.position = __1;
 		this.pos.y = this.AssassinTransform.position.y + 2;
 		this.smoothPlayerPos.y = this.AssassinTransform.position.y + 2;
 	}
@@ -282,10 +280,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 		// For example, a frameRate of 30 gives a fixed step of 1/30, about 0.033 seconds.
 		this.deltaTime = 1f / this.frameRate;
 		this.oldTime = Time.realtimeSinceStartup;
-		{
-			Quaternion _t = new Quaternion();
-			this.alignCorrection = _t;
-		}
+		this.alignCorrection = new Quaternion();
 		// The inverse of the look rotation toward ForwardVector maps that direction back onto the
 		// world forward axis.
 		this.alignCorrection.SetLookRotation(this.ForwardVector, Vector3.up);
@@ -418,13 +413,11 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 			// The ride body is raised 0.513167 above the spawn point; the static and ride versions
 			// therefore share x and z but differ in height.
 			float __0 = this.BikeRideTransform.position.y + 0.513167F;
-			Vector3 __1;
 			{
 				Vector3 _t = this.BikeRideTransform.position;
 				_t.y = __0;
-				__1 = _t;
+				this.BikeRideTransform.position = _t;
 			};
-			this.BikeRideTransform.position = __1;
 			this.BikeRideTransform.rotation = this.BikeSpawnTransform[this.ShackActiveNo].rotation;
 			this.BikeRideRigidBody.isKinematic = true;
 			this.BikeAniFrontWheelObj.active = true;
