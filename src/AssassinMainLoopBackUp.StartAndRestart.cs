@@ -172,8 +172,8 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 		this.rndIntNo = UnityEngine.Random.Range(0, 16);
 		this.AssassinShadowTransform.GetChild(0).gameObject.layer = 8;
 		{
-			Vector3 _t = this.AssassinTransform.eulerAngles;
-			this.angleH = _t.y;
+			Vector3 assassinAngles = this.AssassinTransform.eulerAngles;
+			this.angleH = assassinAngles.y;
 		}
 		this.angleV = 0;
 		this.AssassinKillTransform = this.AssassinTransform;
@@ -183,11 +183,11 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 		this.CameraShakeIntensity = 0.015f;
 		// The camera and both smoothed follow positions are lifted to 2 units above the player so
 		// the follow camera starts level with it instead of easing in from an old height.
-		float __0 = this.AssassinTransform.position.y + 2;
+		float cameraY = this.AssassinTransform.position.y + 2;
 		{
-			Vector3 _t = this.CameraTransform.position;
-			_t.y = __0;
-			this.CameraTransform.position = _t;
+			Vector3 cameraPos = this.CameraTransform.position;
+			cameraPos.y = cameraY;
+			this.CameraTransform.position = cameraPos;
 		};
 		this.pos.y = this.AssassinTransform.position.y + 2;
 		this.smoothPlayerPos.y = this.AssassinTransform.position.y + 2;
@@ -308,11 +308,11 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 		this.OfflineAwards();
 		this.XPBarNo = PlayerPrefs.GetInt("XPBarNoAmount");
 		{
-			var _expr1 = this.XPGaugeImage.pixelInset;
+			var gaugeInset = this.XPGaugeImage.pixelInset;
 			// The saved XP value is used directly as the gauge width in pixels and also shown as a
 			// percentage.
-			_expr1.width = this.XPBarNo;
-			this.XPGaugeImage.pixelInset = _expr1;
+			gaugeInset.width = this.XPBarNo;
+			this.XPGaugeImage.pixelInset = gaugeInset;
 		}
 		this.XPTextImage.text = RuntimeServices.op_Addition((this.XPBarNo).ToString("f0"), "%");
 		// VarInit runs last, after awards, XP and screen values have been loaded.
@@ -412,11 +412,11 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 			this.BikeRideTransform.position = this.BikeSpawnTransform[this.ShackActiveNo].position;
 			// The ride body is raised 0.513167 above the spawn point; the static and ride versions
 			// therefore share x and z but differ in height.
-			float __0 = this.BikeRideTransform.position.y + 0.513167F;
+			float rideY = this.BikeRideTransform.position.y + 0.513167F;
 			{
-				Vector3 _t = this.BikeRideTransform.position;
-				_t.y = __0;
-				this.BikeRideTransform.position = _t;
+				Vector3 ridePos = this.BikeRideTransform.position;
+				ridePos.y = rideY;
+				this.BikeRideTransform.position = ridePos;
 			};
 			this.BikeRideTransform.rotation = this.BikeSpawnTransform[this.ShackActiveNo].rotation;
 			this.BikeRideRigidBody.isKinematic = true;
