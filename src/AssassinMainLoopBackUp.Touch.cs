@@ -32,7 +32,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 			// scroll.
 			if (!ScrollPauseOpen && !ScrollPauseClose && !ScrollIntoQuest)
 			{
-				if (((GUIElement) MusicButtonImage).HitTest((Vector3) TouchPos) && ((Behaviour) MusicButtonImage).enabled)
+				if (MusicButtonImage.HitTest(TouchPos) && MusicButtonImage.enabled)
 				{
 					ScrollPauseHoverSound.Play();
 					if (MusicOn)
@@ -45,11 +45,11 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 					}
 					if (MusicOn)
 					{
-						((Behaviour) MusicOffImage).enabled = false;
+						MusicOffImage.enabled = false;
 					}
 					else
 					{
-						((Behaviour) MusicOffImage).enabled = true;
+						MusicOffImage.enabled = true;
 					}
 					if (MusicOn)
 					{
@@ -76,7 +76,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 					PauseResumeTex.material.color = FontTouchColour;
 					PauseQuestTex.material.color = FontTouchColour;
 					PauseQuitTex.material.color = FontTouchColour;
-					if (((GUIElement) PauseResumeImage).HitTest((Vector3) TouchPos) && ((Behaviour) PauseResumeImage).enabled)
+					if (PauseResumeImage.HitTest(TouchPos) && PauseResumeImage.enabled)
 					{
 						PauseResumeTex.material.color = FontColour;
 						if (!PauseResumeHovered)
@@ -88,7 +88,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 					else
 					{
 						PauseResumeHovered = false;
-						if (((GUIElement) PauseQuestImage).HitTest((Vector3) TouchPos) && ((Behaviour) PauseQuestImage).enabled)
+						if (PauseQuestImage.HitTest(TouchPos) && PauseQuestImage.enabled)
 						{
 							PauseQuestTex.material.color = FontColour;
 							if (!PauseQuestHovered)
@@ -100,7 +100,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 						else
 						{
 							PauseQuestHovered = false;
-							if (((GUIElement) PauseQuitImage).HitTest((Vector3) TouchPos) && ((Behaviour) PauseQuitImage).enabled)
+							if (PauseQuitImage.HitTest(TouchPos) && PauseQuitImage.enabled)
 							{
 								PauseQuitTex.material.color = FontColour;
 								if (!PauseQuitHovered)
@@ -125,24 +125,24 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 			if (InJeepRifleCam && !(ScrollMapShow || ScrollPauseShow || ScrollQuestShow))
 			{
 				// Leaving zoom is refused while a zoom transition or a rifle shot is in progress.
-				if (((GUIElement) ZoomIcon128Image).HitTest((Vector3) TouchPos) && ((Behaviour) ZoomIcon128Image).enabled && !(CameraJeepZoom || CameraJeepZoomOut || RifleBulletFire))
+				if (ZoomIcon128Image.HitTest(TouchPos) && ZoomIcon128Image.enabled && !(CameraJeepZoom || CameraJeepZoomOut || RifleBulletFire))
 				{
 					JeepOutofZoomSetup();
 					return;
 				}
-				if (((GUIElement) RifleBulletButtonImage).HitTest((Vector3) TouchPos) && ((Behaviour) RifleBulletButtonImage).enabled)
+				if (RifleBulletButtonImage.HitTest(TouchPos) && RifleBulletButtonImage.enabled)
 				{
 					RifleFireSetup();
 					return;
 				}
-				if (((GUIElement) ZoomInButtonImage).HitTest((Vector3) TouchPos) && ((Behaviour) ZoomInButtonImage).enabled && !RifleBulletFire)
+				if (ZoomInButtonImage.HitTest(TouchPos) && ZoomInButtonImage.enabled && !RifleBulletFire)
 				{
 					// The held flag keeps zooming until IphoneTouchEnd clears it when the finger
 					// lifts over the same button.
 					ZoomInHeldDown = true;
 					return;
 				}
-				if (((GUIElement) ZoomOutButtonImage).HitTest((Vector3) TouchPos) && ((Behaviour) ZoomOutButtonImage).enabled && !RifleBulletFire)
+				if (ZoomOutButtonImage.HitTest(TouchPos) && ZoomOutButtonImage.enabled && !RifleBulletFire)
 				{
 					ZoomOutHeldDown = true;
 					return;
@@ -150,7 +150,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 			}
 			if (!AssassinOutofJeep && !JeepExit && !InJeepRifleCam && JeepOnObj.active && !RifleBulletFire)
 			{
-				if (((GUIElement) ZoomIcon128Image).HitTest((Vector3) TouchPos) && ((Behaviour) ZoomIcon128Image).enabled && !(CameraJeepZoom || CameraJeepZoomOut))
+				if (ZoomIcon128Image.HitTest(TouchPos) && ZoomIcon128Image.enabled && !(CameraJeepZoom || CameraJeepZoomOut))
 				{
 					JeepIntoZoomSetup();
 					return;
@@ -163,13 +163,13 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 					// same split repeats below.
 					if (IphoneVersion || AndroidVersion)
 					{
-						if (((GUIElement) GunClipImage).HitTest((Vector3) TouchPos) && ((Behaviour) GunClipImage).enabled)
+						if (GunClipImage.HitTest(TouchPos) && GunClipImage.enabled)
 						{
 							JeepExitSetup();
 							return;
 						}
 					}
-					if (IpadVersion && ((GUIElement) GunClip128Image).HitTest((Vector3) TouchPos) && ((Behaviour) GunClip128Image).enabled)
+					if (IpadVersion && GunClip128Image.HitTest(TouchPos) && GunClip128Image.enabled)
 					{
 						JeepExitSetup();
 						return;
@@ -178,7 +178,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 			}
 			if (IphoneVersion || AndroidVersion)
 			{
-				if (((GUIElement) GunClipImage).HitTest((Vector3) TouchPos) && ((Behaviour) GunClipImage).enabled)
+				if (GunClipImage.HitTest(TouchPos) && GunClipImage.enabled)
 				{
 					// On the bike the fire button triggers a somersault instead of firing.
 					if (AssassinOnBike)
@@ -197,7 +197,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 					return;
 				}
 			}
-			if (IpadVersion && ((GUIElement) GunClip128Image).HitTest((Vector3) TouchPos) && ((Behaviour) GunClip128Image).enabled)
+			if (IpadVersion && GunClip128Image.HitTest(TouchPos) && GunClip128Image.enabled)
 			{
 				if (AssassinOnBike)
 				{
@@ -240,21 +240,21 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 					{
 						// A touch on the joystick is left to IphoneTouchSwipe and must not count
 						// as a pause double tap.
-						if (((GUIElement) JoystickImage).HitTest((Vector3) TouchPos) && ((Behaviour) JoystickImage).enabled)
+						if (JoystickImage.HitTest(TouchPos) && JoystickImage.enabled)
 						{
 							return;
 						}
 					}
 					if (IpadVersion)
 					{
-						if (((GUIElement) Joystick128Image).HitTest((Vector3) TouchPos) && ((Behaviour) Joystick128Image).enabled)
+						if (Joystick128Image.HitTest(TouchPos) && Joystick128Image.enabled)
 						{
 							return;
 						}
 					}
 					// A double tap opens pause unless a cut scene, exit, dismount or shot is
 					// running or the tap is on either joystick image.
-					if (TapCount >= 2 && !(BikeMountCutSceneOn || JeepExit || AssassinDismounting || RifleBulletFire || ((GUIElement) JoystickImage).HitTest((Vector3) TouchPos) || ((GUIElement) JoystickOuterImage).HitTest((Vector3) TouchPos)))
+					if (TapCount >= 2 && !(BikeMountCutSceneOn || JeepExit || AssassinDismounting || RifleBulletFire || JoystickImage.HitTest(TouchPos) || JoystickOuterImage.HitTest(TouchPos)))
 					{
 						PauseSetup();
 						PauseResumeTex.material.color = FontTouchColour;
@@ -273,11 +273,11 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 	public virtual void IphoneTouchEnd()
 	{
 		// Each zoom hold is cleared only if the finger lifts over its own button.
-		if (((GUIElement) ZoomInButtonImage).HitTest((Vector3) TouchPos))
+		if (ZoomInButtonImage.HitTest(TouchPos))
 		{
 			ZoomInHeldDown = false;
 		}
-		if (((GUIElement) ZoomOutButtonImage).HitTest((Vector3) TouchPos))
+		if (ZoomOutButtonImage.HitTest(TouchPos))
 		{
 			ZoomOutHeldDown = false;
 		}
@@ -300,18 +300,18 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 				PauseQuitTex.material.color = FontTouchColour;
 				// Resume and quest first disable every pause element so no second touch can pick
 				// another entry during the close animation.
-				if (((GUIElement) PauseResumeImage).HitTest((Vector3) TouchPos) && ((Behaviour) PauseResumeImage).enabled)
+				if (PauseResumeImage.HitTest(TouchPos) && PauseResumeImage.enabled)
 				{
 					PauseResumeTex.material.color = FontColour;
-					((Behaviour) PauseResumeImage).enabled = false;
-					((Behaviour) PauseQuestImage).enabled = false;
-					((Behaviour) PauseQuitImage).enabled = false;
-					((Behaviour) PauseResumeTex).enabled = false;
-					((Behaviour) PauseQuestTex).enabled = false;
-					((Behaviour) PauseQuitTex).enabled = false;
-					((Behaviour) MusicImage).enabled = false;
-					((Behaviour) MusicOffImage).enabled = false;
-					((Behaviour) MusicButtonImage).enabled = false;
+					PauseResumeImage.enabled = false;
+					PauseQuestImage.enabled = false;
+					PauseQuitImage.enabled = false;
+					PauseResumeTex.enabled = false;
+					PauseQuestTex.enabled = false;
+					PauseQuitTex.enabled = false;
+					MusicImage.enabled = false;
+					MusicOffImage.enabled = false;
+					MusicButtonImage.enabled = false;
 					ScrollPauseClose = true;
 					ScrollRenderer.material.mainTexture = ScrollPauseTex;
 					ScrollPauseAnimation.CrossFade("ScrollClose");
@@ -325,18 +325,18 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 				else
 				{
 					PauseResumeHovered = false;
-					if (((GUIElement) PauseQuestImage).HitTest((Vector3) TouchPos) && ((Behaviour) PauseQuestImage).enabled)
+					if (PauseQuestImage.HitTest(TouchPos) && PauseQuestImage.enabled)
 					{
 						PauseQuestTex.material.color = FontColour;
-						((Behaviour) PauseResumeImage).enabled = false;
-						((Behaviour) PauseQuestImage).enabled = false;
-						((Behaviour) PauseQuitImage).enabled = false;
-						((Behaviour) PauseResumeTex).enabled = false;
-						((Behaviour) PauseQuestTex).enabled = false;
-						((Behaviour) PauseQuitTex).enabled = false;
-						((Behaviour) MusicImage).enabled = false;
-						((Behaviour) MusicOffImage).enabled = false;
-						((Behaviour) MusicButtonImage).enabled = false;
+						PauseResumeImage.enabled = false;
+						PauseQuestImage.enabled = false;
+						PauseQuitImage.enabled = false;
+						PauseResumeTex.enabled = false;
+						PauseQuestTex.enabled = false;
+						PauseQuitTex.enabled = false;
+						MusicImage.enabled = false;
+						MusicOffImage.enabled = false;
+						MusicButtonImage.enabled = false;
 						ScrollPauseClose = true;
 						ScrollRenderer.material.mainTexture = ScrollPauseTex;
 						ScrollPauseAnimation.CrossFade("ScrollClose");
@@ -345,13 +345,13 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 						// do not cover the quest scroll.
 						if (InJeepRifleCam)
 						{
-							((Behaviour) ZoomScopeImage).enabled = false;
-							((Behaviour) GunSightImage).enabled = false;
-							((Behaviour) ZoomMarkerRightImage).enabled = false;
-							((Behaviour) ZoomMarkerLeftImage).enabled = false;
-							((Behaviour) RifleBullet[1]).enabled = false;
-							((Behaviour) RifleBullet[2]).enabled = false;
-							((Behaviour) RifleBullet[3]).enabled = false;
+							ZoomScopeImage.enabled = false;
+							GunSightImage.enabled = false;
+							ZoomMarkerRightImage.enabled = false;
+							ZoomMarkerLeftImage.enabled = false;
+							RifleBullet[1].enabled = false;
+							RifleBullet[2].enabled = false;
+							RifleBullet[3].enabled = false;
 						}
 						// The quest scroll is opened only if it is not already shown.
 						if (!ScrollQuestShow)
@@ -367,7 +367,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 					else
 					{
 						PauseQuestHovered = false;
-						if (((GUIElement) PauseQuitImage).HitTest((Vector3) TouchPos) && ((Behaviour) PauseQuitImage).enabled)
+						if (PauseQuitImage.HitTest(TouchPos) && PauseQuitImage.enabled)
 						{
 							PauseQuitTex.material.color = FontColour;
 							ScrollPauseAnimation.CrossFade("ScrollClose");
@@ -413,7 +413,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 				PauseResumeTex.material.color = FontTouchColour;
 				PauseQuestTex.material.color = FontTouchColour;
 				PauseQuitTex.material.color = FontTouchColour;
-				if (((GUIElement) PauseResumeImage).HitTest((Vector3) TouchPos) && ((Behaviour) PauseResumeImage).enabled)
+				if (PauseResumeImage.HitTest(TouchPos) && PauseResumeImage.enabled)
 				{
 					PauseResumeTex.material.color = FontColour;
 					if (!PauseResumeHovered)
@@ -425,7 +425,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 				else
 				{
 					PauseResumeHovered = false;
-					if (((GUIElement) PauseQuestImage).HitTest((Vector3) TouchPos) && ((Behaviour) PauseQuestImage).enabled)
+					if (PauseQuestImage.HitTest(TouchPos) && PauseQuestImage.enabled)
 					{
 						PauseQuestTex.material.color = FontColour;
 						if (!PauseQuestHovered)
@@ -437,7 +437,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 					else
 					{
 						PauseQuestHovered = false;
-						if (((GUIElement) PauseQuitImage).HitTest((Vector3) TouchPos) && ((Behaviour) PauseQuitImage).enabled)
+						if (PauseQuitImage.HitTest(TouchPos) && PauseQuitImage.enabled)
 						{
 							PauseQuitTex.material.color = FontColour;
 							if (!PauseQuitHovered)
@@ -456,7 +456,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 		}
 		else
 		{
-			if (IpadVersion && ((GUIElement) Joystick128Image).HitTest((Vector3) TouchPos))
+			if (IpadVersion && Joystick128Image.HitTest(TouchPos))
 			{
 				// The dragging finger is recorded so IphoneTouchEnd resets the stick only for it.
 				JoyFingerId = FingerId;
@@ -475,7 +475,7 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 			{
 				if (IphoneVersion || AndroidVersion)
 				{
-					if (((GUIElement) JoystickImage).HitTest((Vector3) TouchPos))
+					if (JoystickImage.HitTest(TouchPos))
 					{
 						JoyFingerId = FingerId;
 						// The small stick is centred with an offset of 32 and kept within -45..45
