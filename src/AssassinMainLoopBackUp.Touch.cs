@@ -462,13 +462,13 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 				JoyFingerId = FingerId;
 				// The 128 stick is centred on the finger, 64 being half its size; x is kept within
 				// -64..64 and y within 192..320, so a touch at x 200 puts the inset at 64.
-				float num = Mathf.Clamp(TouchPos.x - 64, -64, 64);
+				float stickX = Mathf.Clamp(TouchPos.x - 64, -64, 64);
 				Rect pixelInset = Joystick128Image.pixelInset;
-				pixelInset.x = num;
+				pixelInset.x = stickX;
 				Joystick128Image.pixelInset = pixelInset;
-				float num2 = Mathf.Clamp(TouchPos.y - 64, 192, 320);
+				float stickY = Mathf.Clamp(TouchPos.y - 64, 192, 320);
 				pixelInset = Joystick128Image.pixelInset;
-				pixelInset.y = num2;
+				pixelInset.y = stickY;
 				Joystick128Image.pixelInset = pixelInset;
 			}
 			else
@@ -480,13 +480,13 @@ public partial class AssassinMainLoopBackUp : MonoBehaviour
 						JoyFingerId = FingerId;
 						// The small stick is centred with an offset of 32 and kept within -45..45
 						// on both axes; a touch at x 100 gives 68, clamped to 45.
-						float num3 = Mathf.Clamp(TouchPos.x - 32, -45, 45);
+						float stickX = Mathf.Clamp(TouchPos.x - 32, -45, 45);
 						Rect pixelInset = JoystickImage.pixelInset;
-						pixelInset.x = num3;
+						pixelInset.x = stickX;
 						JoystickImage.pixelInset = pixelInset;
-						float num4 = Mathf.Clamp(TouchPos.y - 32, -45, 45);
+						float stickY = Mathf.Clamp(TouchPos.y - 32, -45, 45);
 						pixelInset = JoystickImage.pixelInset;
-						pixelInset.y = num4;
+						pixelInset.y = stickY;
 						JoystickImage.pixelInset = pixelInset;
 						return;
 					}
