@@ -594,7 +594,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
                 ZoomOldLength = ZoomLength;
                 // Putting the field of view back to 60 leaves the zoomed scope view. ZoomOldLength
                 // keeps the zoom so it can be restored later.
-                GameCamera.fieldOfView = (float)60;
+                GameCamera.fieldOfView = 60;
                 ZoomScopeImage.enabled = (false);
                 GunSightImage.enabled = (false);
                 ZoomMarkerRightImage.enabled = (false);
@@ -606,7 +606,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
             if (InJeepRifleCam)
             {
                 ZoomOldLength = ZoomLength;
-                GameCamera.fieldOfView = (float)60;
+                GameCamera.fieldOfView = 60;
                 ZoomScopeImage.enabled = (false);
                 ZoomMarkerRightImage.enabled = (false);
                 ZoomMarkerLeftImage.enabled = (false);
@@ -634,7 +634,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
             if (InJeepRifleCam)
             {
                 ZoomOldLength = ZoomLength;
-                GameCamera.fieldOfView = (float)60;
+                GameCamera.fieldOfView = 60;
                 ZoomScopeImage.enabled = (false);
                 ZoomMarkerRightImage.enabled = (false);
                 ZoomMarkerLeftImage.enabled = (false);
