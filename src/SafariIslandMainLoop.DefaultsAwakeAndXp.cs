@@ -595,25 +595,25 @@ public partial class SafariIslandMainLoop : MonoBehaviour
                 // Putting the field of view back to 60 leaves the zoomed scope view. ZoomOldLength
                 // keeps the zoom so it can be restored later.
                 GameCamera.fieldOfView = 60;
-                ZoomScopeImage.enabled = (false);
-                GunSightImage.enabled = (false);
-                ZoomMarkerRightImage.enabled = (false);
-                ZoomMarkerLeftImage.enabled = (false);
-                RifleBullet[1].enabled = (false);
-                RifleBullet[2].enabled = (false);
-                RifleBullet[3].enabled = (false);
+                ZoomScopeImage.enabled = false;
+                GunSightImage.enabled = false;
+                ZoomMarkerRightImage.enabled = false;
+                ZoomMarkerLeftImage.enabled = false;
+                RifleBullet[1].enabled = false;
+                RifleBullet[2].enabled = false;
+                RifleBullet[3].enabled = false;
             }
             if (InJeepRifleCam)
             {
                 ZoomOldLength = ZoomLength;
                 GameCamera.fieldOfView = 60;
-                ZoomScopeImage.enabled = (false);
-                ZoomMarkerRightImage.enabled = (false);
-                ZoomMarkerLeftImage.enabled = (false);
-                RifleBullet[1].enabled = (false);
-                RifleBullet[2].enabled = (false);
-                RifleBullet[3].enabled = (false);
-                GunSightImage.enabled = (false);
+                ZoomScopeImage.enabled = false;
+                ZoomMarkerRightImage.enabled = false;
+                ZoomMarkerLeftImage.enabled = false;
+                RifleBullet[1].enabled = false;
+                RifleBullet[2].enabled = false;
+                RifleBullet[3].enabled = false;
+                GunSightImage.enabled = false;
             }
             // If the scroll is already open it is closed first, and ScrollQuestCloseReopen asks
             // for it to open again with the new text.
@@ -635,13 +635,13 @@ public partial class SafariIslandMainLoop : MonoBehaviour
             {
                 ZoomOldLength = ZoomLength;
                 GameCamera.fieldOfView = 60;
-                ZoomScopeImage.enabled = (false);
-                ZoomMarkerRightImage.enabled = (false);
-                ZoomMarkerLeftImage.enabled = (false);
-                RifleBullet[1].enabled = (false);
-                RifleBullet[2].enabled = (false);
-                RifleBullet[3].enabled = (false);
-                GunSightImage.enabled = (false);
+                ZoomScopeImage.enabled = false;
+                ZoomMarkerRightImage.enabled = false;
+                ZoomMarkerLeftImage.enabled = false;
+                RifleBullet[1].enabled = false;
+                RifleBullet[2].enabled = false;
+                RifleBullet[3].enabled = false;
+                GunSightImage.enabled = false;
             }
             if (!ScrollQuestShow)
             {
