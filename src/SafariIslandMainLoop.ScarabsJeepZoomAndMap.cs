@@ -51,9 +51,9 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 							x = angles.y;
 							y = angles.x;
 							// Each scarab gets a random heading so the swarm spreads out.
-							rndNo = Random.Range((float)0, 360f);
+							rndNo = Random.Range(0f, 360f);
 							x += rndNo;
-							rotation = Quaternion.Euler(y, x, (float)0);
+							rotation = Quaternion.Euler(y, x, 0);
 							ScarabTransform[ScLoop].rotation = rotation;
 							ScarabFocusAmount[ScLoop] = Random.Range(0.000005f, 0.0001f);
 							ScarabCurrentFocus[ScLoop] = 0;
@@ -155,7 +155,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 						}
 						// Roughly 1 in 125 frames each scarab rerolls its turn rate and speed,
 						// which makes the chase look erratic.
-						rndIntNo = Random.Range(0, (int)125);
+						rndIntNo = Random.Range(0, 125);
 						if (rndIntNo == 25)
 						{
 							ScarabFocusAmount[ScLoop] = Random.Range(0.000005f, 0.0001f);
@@ -182,18 +182,18 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 						ScarabFaceAssassin[ScLoop].position = Vector3.Lerp(ScarabFaceAssassin[ScLoop].position, AssassinKillTransform.position, ScarabCurrentFocus[ScLoop]);
 						ScarabLookAt[ScLoop].LookAt(ScarabFaceAssassin[ScLoop]);
 						ScarabDirX[ScLoop] = ScarabLookAt[ScLoop].eulerAngles.y;
-						ScarabTransform[ScLoop].rotation = Quaternion.Euler(0, ScarabLookAt[ScLoop].eulerAngles.y, (float)0);
+						ScarabTransform[ScLoop].rotation = Quaternion.Euler(0, ScarabLookAt[ScLoop].eulerAngles.y, 0);
 
 						// The scarab is dropped onto the terrain to sit 0.078 above it and tilted
 						// to the ground normal, smoothed by GrdSmooth so slopes do not snap its
 						// rotation.
-						if (Physics.Raycast(ScarabTransform[ScLoop].position, -Vector3.up, out RayHitSomething, (float)20, (int)TerrainLayerMask))
+						if (Physics.Raycast(ScarabTransform[ScLoop].position, -Vector3.up, out RayHitSomething, 20, (int)TerrainLayerMask))
 						{
 							distanceToGround = RayHitSomething.distance - 0.078f;
 							ScarabTransform[ScLoop].Translate(-Vector3.up * distanceToGround, Space.World);
 							GrdTilt = Quaternion.FromToRotation(Vector3.up, RayHitSomething.normal);
 							TmpTrans.rotation = ScarabTransform[ScLoop].rotation;
-							ScarabTransform[ScLoop].rotation = Quaternion.Euler((float)0, ScarabDirX[ScLoop], (float)0);
+							ScarabTransform[ScLoop].rotation = Quaternion.Euler(0, ScarabDirX[ScLoop], 0);
 							ScarabTransform[ScLoop].rotation = Quaternion.Slerp(TmpTrans.rotation, GrdTilt * ScarabTransform[ScLoop].rotation, Time.deltaTime * GrdSmooth);
 						}
 						ScarabTransform[ScLoop].position = ScarabTransform[ScLoop].position + ScarabTransform[ScLoop].TransformDirection(Vector3.forward * ScarabSpeed[ScLoop]);
@@ -270,10 +270,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		InJeepRifleCam = false;
 		ZoomLength = 60;
 		GameCamera.fieldOfView = ZoomLength;
-		GameCamera.farClipPlane = (float)60;
+		GameCamera.farClipPlane = 60;
 		verticalAimingSpeed = 200;
 		horizontalAimingSpeed = 200;
-		RenderSettings.fogEndDistance = (float)55;
+		RenderSettings.fogEndDistance = 55;
 		// Layers 26 to 29 get their own cull distances; the array takes effect only when assigned
 		// to the camera below.
 		distances[26] = CloseDrawDistance;
@@ -303,10 +303,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		RifleBullet[2].enabled = false;
 		RifleBullet[3].enabled = false;
 		// Time is set to the end and speed to -1 so the CrossFade plays the pick-up in reverse.
-		AssassinSubAnimation["AssassinPickRifle"].normalizedTime = (float)1;
-		JeepRifle["RiflePickUp"].normalizedTime = (float)1;
-		AssassinSubAnimation["AssassinPickRifle"].speed = (float)(-1);
-		JeepRifle["RiflePickUp"].speed = (float)(-1);
+		AssassinSubAnimation["AssassinPickRifle"].normalizedTime = 1;
+		JeepRifle["RiflePickUp"].normalizedTime = 1;
+		AssassinSubAnimation["AssassinPickRifle"].speed = -1;
+		JeepRifle["RiflePickUp"].speed = -1;
 		AssassinSubAnimation.CrossFade("AssassinPickRifle");
 		JeepRifle.CrossFade("RiflePickUp");
 		SmoothFollowJeepDistance = 0;
@@ -345,8 +345,8 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		}
 		AssassinSubAnimation.CrossFade("AssassinPickRifle");
 		JeepRifle.CrossFade("RiflePickUp");
-		AssassinSubAnimation["AssassinPickRifle"].speed = (float)1;
-		JeepRifle["RiflePickUp"].speed = (float)1;
+		AssassinSubAnimation["AssassinPickRifle"].speed = 1;
+		JeepRifle["RiflePickUp"].speed = 1;
 		SmoothFollowJeepDistance = 7;
 		SmoothFollowJeepHeight = 2;
 		CameraZoomInDistance = 5;
@@ -385,7 +385,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		}
 		ScrollMapShow = true;
 		ScrollMapOpen = true;
-		float lastZ = (float)0;
+		float lastZ = 0;
 		Color lastField = ScrollMapImage.color;
 		lastField.a = lastZ;
 		ScrollMapImage.color = lastField;
@@ -399,18 +399,18 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		GunSightImage.enabled = false;
 		AssassinMotionPause();
 		ZoomOldLength = ZoomLength;
-		GameCamera.fieldOfView = (float)60;
+		GameCamera.fieldOfView = 60;
 		if (!IphoneVersion && !AndroidVersion)
 		{
-			lastZ = (float)64;
+			lastZ = 64;
 			Rect lastRect = ZoomMarkerLeftImage.pixelInset;
 			lastRect.width = lastZ;
 			ZoomMarkerLeftImage.pixelInset = lastRect;
-			lastZ = (float)64;
+			lastZ = 64;
 			lastRect = ZoomMarkerRightImage.pixelInset;
 			lastRect.width = lastZ;
 			ZoomMarkerRightImage.pixelInset = lastRect;
-			lastZ = (float)743;
+			lastZ = 743;
 			lastRect = ZoomMarkerRightImage.pixelInset;
 			lastRect.x = lastZ;
 			ZoomMarkerRightImage.pixelInset = lastRect;
@@ -435,7 +435,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		JeepOnObj.active = false;
 		ZoomSound.Stop();
 		ZoomSfx = false;
-		JeepEngineSound.volume = (float)0;
+		JeepEngineSound.volume = 0;
 		// An open quest scroll is closed first so both scrolls are never shown at once; it is
 		// skipped while that scroll is already opening or closing.
 		if (ScrollQuestShow && ScrollQuestShow && !ScrollQuestOpen && !ScrollQuestClose)
