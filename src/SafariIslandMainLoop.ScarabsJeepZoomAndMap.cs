@@ -385,9 +385,8 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		}
 		ScrollMapShow = true;
 		ScrollMapOpen = true;
-		float lastZ = 0;
 		Color lastField = ScrollMapImage.color;
-		lastField.a = lastZ;
+		lastField.a = 0;
 		ScrollMapImage.color = lastField;
 		ScrollMapObj.SetActiveRecursively(true);
 		ScrollMapAnimation.CrossFade("ScrollOpen");
@@ -402,17 +401,14 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		GameCamera.fieldOfView = 60;
 		if (!IphoneVersion && !AndroidVersion)
 		{
-			lastZ = 64;
 			Rect lastRect = ZoomMarkerLeftImage.pixelInset;
-			lastRect.width = lastZ;
+			lastRect.width = 64;
 			ZoomMarkerLeftImage.pixelInset = lastRect;
-			lastZ = 64;
 			lastRect = ZoomMarkerRightImage.pixelInset;
-			lastRect.width = lastZ;
+			lastRect.width = 64;
 			ZoomMarkerRightImage.pixelInset = lastRect;
-			lastZ = 743;
 			lastRect = ZoomMarkerRightImage.pixelInset;
-			lastRect.x = lastZ;
+			lastRect.x = 743;
 			ZoomMarkerRightImage.pixelInset = lastRect;
 		}
 		if (!PCVersion && !MacVersion)
@@ -467,9 +463,8 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 	{
 		ScrollMapClose = true;
 		ScrollMapAnimation.CrossFade("ScrollClose");
-		float lastZ = 0.4f;
 		Color lastField = ScrollMapImage.color;
-		lastField.a = lastZ;
+		lastField.a = 0.4f;
 		ScrollMapImage.color = lastField;
 		MapAllObjects.SetActiveRecursively(false);
 		ScrollMapCompassImage.enabled = false;
