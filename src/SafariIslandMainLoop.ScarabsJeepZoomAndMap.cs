@@ -6,8 +6,8 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 {
 	public virtual void Scarabs()
 	{
-		float lastZ;
-		Vector3 pos;
+		float scarabY;
+		Vector3 scarabPosition;
 
 		// A new swarm can start only when none is active, scarabs are on and the player is on
 		// foot, so at most one swarm exists at a time.
@@ -42,10 +42,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 							// The scarab starts 0.05 to 0.2 below the mound top, hidden in the
 							// ground, and rises from there.
 							ScarabPopUpHeight[ScLoop] = Random.Range(0.05f, 0.2f);
-							lastZ = ScarabTransform[ScLoop].position.y - ScarabPopUpHeight[ScLoop];
-							pos = ScarabTransform[ScLoop].position;
-							pos.y = lastZ;
-							ScarabTransform[ScLoop].position = pos;
+							scarabY = ScarabTransform[ScLoop].position.y - ScarabPopUpHeight[ScLoop];
+							scarabPosition = ScarabTransform[ScLoop].position;
+							scarabPosition.y = scarabY;
+							ScarabTransform[ScLoop].position = scarabPosition;
 							ScarabPopUpHeight[ScLoop] = ScarabPopUpHeight[ScLoop] + 0.05f;
 							angles = ScarabTransform[ScLoop].eulerAngles;
 							x = angles.y;
@@ -111,10 +111,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 					{
 						if (!(ScarabTransform[ScLoop].position.y >= ScarabMoundsTransform[ScarabsAttackNo].position.y + 0.07f))
 						{
-							lastZ = ScarabTransform[ScLoop].position.y + 0.0025f;
-							pos = ScarabTransform[ScLoop].position;
-							pos.y = lastZ;
-							ScarabTransform[ScLoop].position = pos;
+							scarabY = ScarabTransform[ScLoop].position.y + 0.0025f;
+							scarabPosition = ScarabTransform[ScLoop].position;
+							scarabPosition.y = scarabY;
+							ScarabTransform[ScLoop].position = scarabPosition;
 						}
 						else
 						{
@@ -139,9 +139,9 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 									HealthBarNo--;
 									// The health gauge shrinks by one pixel per point lost, so its
 									// width must match the starting HealthBarNo.
-									Rect lastRect = HealthGaugeImage.pixelInset;
-									lastRect.width = lastRect.width - 1;
-									HealthGaugeImage.pixelInset = lastRect;
+									Rect healthGaugeInset = HealthGaugeImage.pixelInset;
+									healthGaugeInset.width = healthGaugeInset.width - 1;
+									HealthGaugeImage.pixelInset = healthGaugeInset;
 									// The death check sits under !AssassinDie, so Die and the
 									// blood splash run only once.
 									if (HealthBarNo <= 0)
@@ -385,9 +385,9 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		}
 		ScrollMapShow = true;
 		ScrollMapOpen = true;
-		Color lastField = ScrollMapImage.color;
-		lastField.a = 0;
-		ScrollMapImage.color = lastField;
+		Color mapColor = ScrollMapImage.color;
+		mapColor.a = 0;
+		ScrollMapImage.color = mapColor;
 		ScrollMapObj.SetActiveRecursively(true);
 		ScrollMapAnimation.CrossFade("ScrollOpen");
 		// Remembers that the sight was showing so it can be restored after the map closes.
@@ -401,15 +401,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		GameCamera.fieldOfView = 60;
 		if (!IphoneVersion && !AndroidVersion)
 		{
-			Rect lastRect = ZoomMarkerLeftImage.pixelInset;
-			lastRect.width = 64;
-			ZoomMarkerLeftImage.pixelInset = lastRect;
-			lastRect = ZoomMarkerRightImage.pixelInset;
-			lastRect.width = 64;
-			ZoomMarkerRightImage.pixelInset = lastRect;
-			lastRect = ZoomMarkerRightImage.pixelInset;
-			lastRect.x = 743;
-			ZoomMarkerRightImage.pixelInset = lastRect;
+			Rect markerInset = ZoomMarkerLeftImage.pixelInset;
+			markerInset.width = 64;
+			ZoomMarkerLeftImage.pixelInset = markerInset;
+			markerInset = ZoomMarkerRightImage.pixelInset;
+			markerInset.width = 64;
+			ZoomMarkerRightImage.pixelInset = markerInset;
+			markerInset = ZoomMarkerRightImage.pixelInset;
+			markerInset.x = 743;
+			ZoomMarkerRightImage.pixelInset = markerInset;
 		}
 		if (!PCVersion && !MacVersion)
 		{
@@ -463,9 +463,9 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 	{
 		ScrollMapClose = true;
 		ScrollMapAnimation.CrossFade("ScrollClose");
-		Color lastField = ScrollMapImage.color;
-		lastField.a = 0.4f;
-		ScrollMapImage.color = lastField;
+		Color mapColor = ScrollMapImage.color;
+		mapColor.a = 0.4f;
+		ScrollMapImage.color = mapColor;
 		MapAllObjects.SetActiveRecursively(false);
 		ScrollMapCompassImage.enabled = false;
 		MapHomeImage.enabled = false;
