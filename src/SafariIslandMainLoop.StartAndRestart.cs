@@ -651,23 +651,20 @@ public partial class SafariIslandMainLoop : MonoBehaviour
             if (!IpadVersion)
             {
                 {
-                    int tempInt__1 = 0;
                     Rect pixelInset__2 = GunClip128Image.pixelInset;
-                    pixelInset__2.y = tempInt__1;
+                    pixelInset__2.y = 0;
                     GunClip128Image.pixelInset = pixelInset__2;
                 }
                 {
-                    int tempInt__3 = 20;
                     Vector2 pixelOffset__4 = GunClipNo128Text.pixelOffset;
-                    pixelOffset__4.y = tempInt__3;
+                    pixelOffset__4.y = 20;
                     GunClipNo128Text.pixelOffset = pixelOffset__4;
                 }
                 JoystickOuter128Image.enabled = false;
                 Joystick128Image.enabled = false;
                 {
-                    int tempInt__5 = -16;
                     Rect pixelInset__6 = GunBulletsImage.pixelInset;
-                    pixelInset__6.y = tempInt__5;
+                    pixelInset__6.y = -16;
                     GunBulletsImage.pixelInset = pixelInset__6;
                 }
             }
@@ -690,15 +687,13 @@ public partial class SafariIslandMainLoop : MonoBehaviour
             JoystickOuterImage.enabled = true;
             JoystickImage.enabled = true;
             {
-                int tempInt__1 = 442;
                 Rect pixelInset__2 = GunBulletsImage.pixelInset;
-                pixelInset__2.x = tempInt__1;
+                pixelInset__2.x = 442;
                 GunBulletsImage.pixelInset = pixelInset__2;
             }
             {
-                int tempInt__3 = -25;
                 Rect pixelInset__4 = GunBulletsImage.pixelInset;
-                pixelInset__4.y = tempInt__3;
+                pixelInset__4.y = -25;
                 GunBulletsImage.pixelInset = pixelInset__4;
             }
         }
@@ -780,9 +775,8 @@ public partial class SafariIslandMainLoop : MonoBehaviour
         QuestStoryQuestText.material.color = ScrollQuestFontColour;
         QuestStoryText.material.color = ScrollQuestFontColour;
         {
-            float tempFloat__1 = -0.345f;
             Vector3 localPosition__2 = ScrollQuestTransform.localPosition;
-            localPosition__2.y = tempFloat__1;
+            localPosition__2.y = -0.345f;
             ScrollQuestTransform.localPosition = localPosition__2;
         }
 
