@@ -216,8 +216,8 @@ public partial class SafariIslandMainLoop : MonoBehaviour
         {
             // Aiming starts from the spawn point's yaw with the pitch levelled, so the view faces
             // the way the spawn marker points.
-            Vector3 v = AssassinTransform.eulerAngles;
-            angleH = v.y;
+            Vector3 spawnAngles = AssassinTransform.eulerAngles;
+            angleH = spawnAngles.y;
             angleV = 0;
         }
         AssassinKillTransform = AssassinTransform;
@@ -228,10 +228,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
             // The camera height, pos and smoothPlayerPos are all set to 2 units above the player
             // together. Otherwise the smoothed follow would glide in from the previous round's
             // height. For example, a spawn at y 5 puts all three at y 7.
-            float pos__1 = AssassinTransform.position.y + 2;
-            Vector3 pos__2 = CameraTransform.position;
-            pos__2.y = pos__1;
-            CameraTransform.position = pos__2;
+            float cameraY = AssassinTransform.position.y + 2;
+            Vector3 cameraPosition = CameraTransform.position;
+            cameraPosition.y = cameraY;
+            CameraTransform.position = cameraPosition;
         }
         this.pos.y = AssassinTransform.position.y + 2;
         this.smoothPlayerPos.y = AssassinTransform.position.y + 2;
@@ -651,21 +651,21 @@ public partial class SafariIslandMainLoop : MonoBehaviour
             if (!IpadVersion)
             {
                 {
-                    Rect pixelInset__2 = GunClip128Image.pixelInset;
-                    pixelInset__2.y = 0;
-                    GunClip128Image.pixelInset = pixelInset__2;
+                    Rect gunClipInset = GunClip128Image.pixelInset;
+                    gunClipInset.y = 0;
+                    GunClip128Image.pixelInset = gunClipInset;
                 }
                 {
-                    Vector2 pixelOffset__4 = GunClipNo128Text.pixelOffset;
-                    pixelOffset__4.y = 20;
-                    GunClipNo128Text.pixelOffset = pixelOffset__4;
+                    Vector2 gunClipNoOffset = GunClipNo128Text.pixelOffset;
+                    gunClipNoOffset.y = 20;
+                    GunClipNo128Text.pixelOffset = gunClipNoOffset;
                 }
                 JoystickOuter128Image.enabled = false;
                 Joystick128Image.enabled = false;
                 {
-                    Rect pixelInset__6 = GunBulletsImage.pixelInset;
-                    pixelInset__6.y = -16;
-                    GunBulletsImage.pixelInset = pixelInset__6;
+                    Rect gunBulletsInset = GunBulletsImage.pixelInset;
+                    gunBulletsInset.y = -16;
+                    GunBulletsImage.pixelInset = gunBulletsInset;
                 }
             }
         }
@@ -687,14 +687,14 @@ public partial class SafariIslandMainLoop : MonoBehaviour
             JoystickOuterImage.enabled = true;
             JoystickImage.enabled = true;
             {
-                Rect pixelInset__2 = GunBulletsImage.pixelInset;
-                pixelInset__2.x = 442;
-                GunBulletsImage.pixelInset = pixelInset__2;
+                Rect gunBulletsInset = GunBulletsImage.pixelInset;
+                gunBulletsInset.x = 442;
+                GunBulletsImage.pixelInset = gunBulletsInset;
             }
             {
-                Rect pixelInset__4 = GunBulletsImage.pixelInset;
-                pixelInset__4.y = -25;
-                GunBulletsImage.pixelInset = pixelInset__4;
+                Rect gunBulletsInset = GunBulletsImage.pixelInset;
+                gunBulletsInset.y = -25;
+                GunBulletsImage.pixelInset = gunBulletsInset;
             }
         }
 
@@ -775,9 +775,9 @@ public partial class SafariIslandMainLoop : MonoBehaviour
         QuestStoryQuestText.material.color = ScrollQuestFontColour;
         QuestStoryText.material.color = ScrollQuestFontColour;
         {
-            Vector3 localPosition__2 = ScrollQuestTransform.localPosition;
-            localPosition__2.y = -0.345f;
-            ScrollQuestTransform.localPosition = localPosition__2;
+            Vector3 scrollQuestPosition = ScrollQuestTransform.localPosition;
+            scrollQuestPosition.y = -0.345f;
+            ScrollQuestTransform.localPosition = scrollQuestPosition;
         }
 
         BloodPosion = false;
