@@ -167,7 +167,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 						LionAnimation.CrossFade("LionAttack");
 					}
 				}
-				if (Physics.Raycast(Lion.position,-Vector3.up,out RayHitSomething,(float)10))
+				if (Physics.Raycast(Lion.position,-Vector3.up,out RayHitSomething,10))
 				{
 					if (RayHitSomething.collider.tag == "Water")
 					{
