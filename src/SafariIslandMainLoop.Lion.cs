@@ -111,9 +111,8 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 						HealthGaugeImage.pixelInset = pixelInset;
 						if (!(HealthGaugeImage.pixelInset.width >= 0))
 						{
-							int width2 = 0;
 							Rect pixelInset2 = HealthGaugeImage.pixelInset;
-							pixelInset2.width = width2;
+							pixelInset2.width = 0;
 							HealthGaugeImage.pixelInset = pixelInset2;
 						}
 						if (HealthBarNo <= 0)
