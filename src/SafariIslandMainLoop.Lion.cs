@@ -104,16 +104,16 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 						{
 							HealthBarNo = 0;
 						}
-						float width = HealthGaugeImage.pixelInset.width;
-						Rect pixelInset = HealthGaugeImage.pixelInset;
-						width -= 75;
-						pixelInset.width = width;
-						HealthGaugeImage.pixelInset = pixelInset;
+						float healthGaugeWidth = HealthGaugeImage.pixelInset.width;
+						Rect healthGaugeInset = HealthGaugeImage.pixelInset;
+						healthGaugeWidth -= 75;
+						healthGaugeInset.width = healthGaugeWidth;
+						HealthGaugeImage.pixelInset = healthGaugeInset;
 						if (!(HealthGaugeImage.pixelInset.width >= 0))
 						{
-							Rect pixelInset2 = HealthGaugeImage.pixelInset;
-							pixelInset2.width = 0;
-							HealthGaugeImage.pixelInset = pixelInset2;
+							healthGaugeInset = HealthGaugeImage.pixelInset;
+							healthGaugeInset.width = 0;
+							HealthGaugeImage.pixelInset = healthGaugeInset;
 						}
 						if (HealthBarNo <= 0)
 						{
@@ -184,15 +184,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 								}
 								// This puts the splash 0.01 above the hit surface. A lion at y 5
 								// with a hit distance of 2 gives 3.01.
-								float y = Lion.position.y - RayHitSomething.distance + 0.01f;
-								Vector3 position = LionSplashMoveTransform.position;
-								position.y = y;
-								LionSplashMoveTransform.position = position;
+								float moveSplashY = Lion.position.y - RayHitSomething.distance + 0.01f;
+								Vector3 moveSplashPosition = LionSplashMoveTransform.position;
+								moveSplashPosition.y = moveSplashY;
+								LionSplashMoveTransform.position = moveSplashPosition;
 							}
-							float y2 = Lion.position.y - RayHitSomething.distance + 0.01f;
-							Vector3 position2 = LionSplashStandTransform.position;
-							position2.y = y2;
-							LionSplashStandTransform.position = position2;
+							float standSplashY = Lion.position.y - RayHitSomething.distance + 0.01f;
+							Vector3 standSplashPosition = LionSplashStandTransform.position;
+							standSplashPosition.y = standSplashY;
+							LionSplashStandTransform.position = standSplashPosition;
 						}
 						else
 						{
@@ -204,10 +204,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 							{
 								LionWaterSplashStanding.SetActiveRecursively(true);
 							}
-							float y4 = Lion.position.y - RayHitSomething.distance + 0.01f;
-							Vector3 position3 = LionSplashStandTransform.position;
-							position3.y = y4;
-							LionSplashStandTransform.position = position3;
+							float standSplashY = Lion.position.y - RayHitSomething.distance + 0.01f;
+							Vector3 standSplashPosition = LionSplashStandTransform.position;
+							standSplashPosition.y = standSplashY;
+							LionSplashStandTransform.position = standSplashPosition;
 						}
 					}
 					else
@@ -233,10 +233,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 				LionShadowRealObj.SetActiveRecursively(false);
 				LionRenderer.material = FadeLionMaterial;
 				LionFadeDead = 1;
-				float a = LionFadeDead;
-				Color color = FadeLionMaterial.color;
-				color.a = a;
-				FadeLionMaterial.color = color;
+				float fadeAlpha = LionFadeDead;
+				Color fadeColor = FadeLionMaterial.color;
+				fadeColor.a = fadeAlpha;
+				FadeLionMaterial.color = fadeColor;
 			}
 			if (LionDead && LionRenderer.enabled)
 			{
@@ -246,10 +246,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 					// respawns when alpha reaches zero.
 					LionFadeDead -= 0.01f;
 				}
-				float a3 = LionFadeDead;
-				Color color2 = FadeLionMaterial.color;
-				color2.a = a3;
-				FadeLionMaterial.color = color2;
+				float fadeAlpha = LionFadeDead;
+				Color fadeColor = FadeLionMaterial.color;
+				fadeColor.a = fadeAlpha;
+				FadeLionMaterial.color = fadeColor;
 				if (!(FadeLionMaterial.color.a > 0))
 				{
 					LionActivate();
@@ -263,10 +263,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 					// material returns.
 					LionFadeDead += 0.05f;
 				}
-				float a5 = LionFadeDead;
-				Color color3 = FadeLionMaterial.color;
-				color3.a = a5;
-				FadeLionMaterial.color = color3;
+				float fadeAlpha = LionFadeDead;
+				Color fadeColor = FadeLionMaterial.color;
+				fadeColor.a = fadeAlpha;
+				FadeLionMaterial.color = fadeColor;
 				if (!(FadeLionMaterial.color.a < 1))
 				{
 					LionRenderer.material = LionMaterial;
@@ -385,13 +385,13 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			LionNewSpawn();
 			// Up to 1 unit of jitter on x and z keeps respawns off the exact spawn point.
 			float newX = Lion.position.x + UnityEngine.Random.Range(-1f, 1f);
-			Vector3 position = Lion.position;
-			position.x = newX;
-			Lion.position = position;
+			Vector3 lionPosition = Lion.position;
+			lionPosition.x = newX;
+			Lion.position = lionPosition;
 			float newZ = Lion.position.z + UnityEngine.Random.Range(-1f, 1f);
-			Vector3 position2 = Lion.position;
-			position2.z = newZ;
-			Lion.position = position2;
+			lionPosition = Lion.position;
+			lionPosition.z = newZ;
+			Lion.position = lionPosition;
 			LionNavAgent.enabled = true;
 			LionNavAgent.Resume();
 			LionNewDest();
