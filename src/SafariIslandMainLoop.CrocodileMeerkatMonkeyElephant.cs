@@ -121,16 +121,16 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 							{
 								HealthBarNo = 0;
 							}
-							float num = HealthGaugeImage.pixelInset.width - 30;
-							Rect pixelInset = HealthGaugeImage.pixelInset;
-							pixelInset.width = num;
-							HealthGaugeImage.pixelInset = pixelInset;
+							float healthGaugeWidth = HealthGaugeImage.pixelInset.width - 30;
+							Rect healthGaugeInset = HealthGaugeImage.pixelInset;
+							healthGaugeInset.width = healthGaugeWidth;
+							HealthGaugeImage.pixelInset = healthGaugeInset;
 							if (!(HealthGaugeImage.pixelInset.width >= 0f))
 							{
-								num = 0f;
-								Rect pixelInset2 = HealthGaugeImage.pixelInset;
-								pixelInset2.width = num;
-								HealthGaugeImage.pixelInset = pixelInset2;
+								healthGaugeWidth = 0f;
+								healthGaugeInset = HealthGaugeImage.pixelInset;
+								healthGaugeInset.width = healthGaugeWidth;
+								HealthGaugeImage.pixelInset = healthGaugeInset;
 							}
 							// Zero health kills the player once. The check on AssassinDie above
 							// stops repeat bites after death.
@@ -222,9 +222,9 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 				CrocodileRenderer.material = FadeCrocodileMaterial;
 				CrocodileFadeDead = 1f;
 				float fadeAlpha = CrocodileFadeDead;
-				Color color = FadeCrocodileMaterial.color;
-				color.a = fadeAlpha;
-				FadeCrocodileMaterial.color = color;
+				Color fadeColor = FadeCrocodileMaterial.color;
+				fadeColor.a = fadeAlpha;
+				FadeCrocodileMaterial.color = fadeColor;
 			}
 			if (CrocodileDead && CrocodileRenderer.enabled)
 			{
@@ -234,10 +234,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 				{
 					CrocodileFadeDead -= 0.01f;
 				}
-				float fadeAlpha2 = CrocodileFadeDead;
-				Color color3 = FadeCrocodileMaterial.color;
-				color3.a = fadeAlpha2;
-				FadeCrocodileMaterial.color = color3;
+				float fadeAlpha = CrocodileFadeDead;
+				Color fadeColor = FadeCrocodileMaterial.color;
+				fadeColor.a = fadeAlpha;
+				FadeCrocodileMaterial.color = fadeColor;
 				if (!(FadeCrocodileMaterial.color.a > 0f))
 				{
 					CrocodileActivate();
@@ -252,10 +252,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 				{
 					CrocodileFadeDead += 0.05f;
 				}
-				float fadeAlpha3 = CrocodileFadeDead;
-				Color color5 = FadeCrocodileMaterial.color;
-				color5.a = fadeAlpha3;
-				FadeCrocodileMaterial.color = color5;
+				float fadeAlpha = CrocodileFadeDead;
+				Color fadeColor = FadeCrocodileMaterial.color;
+				fadeColor.a = fadeAlpha;
+				FadeCrocodileMaterial.color = fadeColor;
 				if (!(FadeCrocodileMaterial.color.a < 1f))
 				{
 					CrocodileRenderer.material = CrocodileMaterial;
@@ -402,10 +402,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			Meerkat[0].rotation = MeerkatSpawns[MeerkatSpawnChoice[0]].rotation;
 		}
 		// The meerkat is raised 0.1 units above the spawn point, then given a random yaw.
-		float num = Meerkat[0].position.y + 0.1f;
-		Vector3 position = Meerkat[0].position;
-		position.y = num;
-		Meerkat[0].position = position;
+		float raisedY = Meerkat[0].position.y + 0.1f;
+		Vector3 meerkatPosition = Meerkat[0].position;
+		meerkatPosition.y = raisedY;
+		Meerkat[0].position = meerkatPosition;
 		angles = Meerkat[0].eulerAngles;
 		x = angles.y;
 		y = angles.x;
@@ -453,9 +453,9 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 				MeerkatRenderer[MeLoop].material = FadeMeerkatMaterial[MeLoop];
 				MeerkatFadeDead[MeLoop] = 1f;
 				float fadeAlpha = MeerkatFadeDead[MeLoop];
-				Color color = FadeMeerkatMaterial[MeLoop].color;
-				color.a = fadeAlpha;
-				FadeMeerkatMaterial[MeLoop].color = color;
+				Color fadeColor = FadeMeerkatMaterial[MeLoop].color;
+				fadeColor.a = fadeAlpha;
+				FadeMeerkatMaterial[MeLoop].color = fadeColor;
 			}
 			if (MeerkatDead[MeLoop] && MeerkatRenderer[MeLoop].enabled)
 			{
@@ -463,10 +463,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 				{
 					MeerkatFadeDead[MeLoop] = MeerkatFadeDead[MeLoop] - 0.01f;
 				}
-				float fadeAlpha2 = MeerkatFadeDead[MeLoop];
-				Color color3 = FadeMeerkatMaterial[MeLoop].color;
-				color3.a = fadeAlpha2;
-				FadeMeerkatMaterial[MeLoop].color = color3;
+				float fadeAlpha = MeerkatFadeDead[MeLoop];
+				Color fadeColor = FadeMeerkatMaterial[MeLoop].color;
+				fadeColor.a = fadeAlpha;
+				FadeMeerkatMaterial[MeLoop].color = fadeColor;
 				if (!(FadeMeerkatMaterial[MeLoop].color.a > 0f))
 				{
 					MeerkatActivate();
@@ -478,10 +478,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 				{
 					MeerkatFadeDead[MeLoop] = MeerkatFadeDead[MeLoop] + 0.05f;
 				}
-				float fadeAlpha3 = MeerkatFadeDead[MeLoop];
-				Color color5 = FadeMeerkatMaterial[MeLoop].color;
-				color5.a = fadeAlpha3;
-				FadeMeerkatMaterial[MeLoop].color = color5;
+				float fadeAlpha = MeerkatFadeDead[MeLoop];
+				Color fadeColor = FadeMeerkatMaterial[MeLoop].color;
+				fadeColor.a = fadeAlpha;
+				FadeMeerkatMaterial[MeLoop].color = fadeColor;
 				if (!(FadeMeerkatMaterial[MeLoop].color.a < 1f))
 				{
 					MeerkatRenderer[MeLoop].material = MeerkatMaterial;
@@ -565,9 +565,9 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			MonkeyRenderer[MoLoop].material = FadeMonkeyMaterial[MoLoop];
 			MonkeyFadeDead[MoLoop] = 1f;
 			float fadeAlpha = MonkeyFadeDead[MoLoop];
-			Color color = FadeMonkeyMaterial[MoLoop].color;
-			color.a = fadeAlpha;
-			FadeMonkeyMaterial[MoLoop].color = color;
+			Color fadeColor = FadeMonkeyMaterial[MoLoop].color;
+			fadeColor.a = fadeAlpha;
+			FadeMonkeyMaterial[MoLoop].color = fadeColor;
 		}
 		if (MonkeyDead[MoLoop] && MonkeyRenderer[MoLoop].enabled)
 		{
@@ -575,10 +575,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			{
 				MonkeyFadeDead[MoLoop] = MonkeyFadeDead[MoLoop] - 0.01f;
 			}
-			float fadeAlpha2 = MonkeyFadeDead[MoLoop];
-			Color color3 = FadeMonkeyMaterial[MoLoop].color;
-			color3.a = fadeAlpha2;
-			FadeMonkeyMaterial[MoLoop].color = color3;
+			float fadeAlpha = MonkeyFadeDead[MoLoop];
+			Color fadeColor = FadeMonkeyMaterial[MoLoop].color;
+			fadeColor.a = fadeAlpha;
+			FadeMonkeyMaterial[MoLoop].color = fadeColor;
 			if (!(FadeMonkeyMaterial[MoLoop].color.a > 0f))
 			{
 				MonkeyActivate();
@@ -590,10 +590,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			{
 				MonkeyFadeDead[MoLoop] = MonkeyFadeDead[MoLoop] + 0.05f;
 			}
-			float fadeAlpha3 = MonkeyFadeDead[MoLoop];
-			Color color5 = FadeMonkeyMaterial[MoLoop].color;
-			color5.a = fadeAlpha3;
-			FadeMonkeyMaterial[MoLoop].color = color5;
+			float fadeAlpha = MonkeyFadeDead[MoLoop];
+			Color fadeColor = FadeMonkeyMaterial[MoLoop].color;
+			fadeColor.a = fadeAlpha;
+			FadeMonkeyMaterial[MoLoop].color = fadeColor;
 			if (!(FadeMonkeyMaterial[MoLoop].color.a < 1f))
 			{
 				MonkeyRenderer[MoLoop].material = MonkeyMaterial;
@@ -704,16 +704,16 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 					{
 						HealthBarNo = 0;
 					}
-					float num = HealthGaugeImage.pixelInset.width - 75;
-					Rect pixelInset = HealthGaugeImage.pixelInset;
-					pixelInset.width = num;
-					HealthGaugeImage.pixelInset = pixelInset;
+					float healthGaugeWidth = HealthGaugeImage.pixelInset.width - 75;
+					Rect healthGaugeInset = HealthGaugeImage.pixelInset;
+					healthGaugeInset.width = healthGaugeWidth;
+					HealthGaugeImage.pixelInset = healthGaugeInset;
 					if (!(HealthGaugeImage.pixelInset.width >= 0f))
 					{
-						num = 0f;
-						Rect pixelInset2 = HealthGaugeImage.pixelInset;
-						pixelInset2.width = num;
-						HealthGaugeImage.pixelInset = pixelInset2;
+						healthGaugeWidth = 0f;
+						healthGaugeInset = HealthGaugeImage.pixelInset;
+						healthGaugeInset.width = healthGaugeWidth;
+						HealthGaugeImage.pixelInset = healthGaugeInset;
 					}
 					if (HealthBarNo <= 0)
 					{
@@ -749,15 +749,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 									{
 										ElephantWaterSplashMove.SetActiveRecursively(true);
 									}
-									float splashY = Elephant[ElLoop].position.y - RayHitSomething.distance + 0.01f;
-									Vector3 position = ElephantSplashMoveTransform.position;
-									position.y = splashY;
-									ElephantSplashMoveTransform.position = position;
+									float moveSplashY = Elephant[ElLoop].position.y - RayHitSomething.distance + 0.01f;
+									Vector3 moveSplashPosition = ElephantSplashMoveTransform.position;
+									moveSplashPosition.y = moveSplashY;
+									ElephantSplashMoveTransform.position = moveSplashPosition;
 								}
-								float num2 = Elephant[ElLoop].position.y - RayHitSomething.distance + 0.01f;
-								Vector3 position2 = ElephantSplashStandTransform.position;
-								position2.y = num2;
-								ElephantSplashStandTransform.position = position2;
+								float standSplashY = Elephant[ElLoop].position.y - RayHitSomething.distance + 0.01f;
+								Vector3 standSplashPosition = ElephantSplashStandTransform.position;
+								standSplashPosition.y = standSplashY;
+								ElephantSplashStandTransform.position = standSplashPosition;
 							}
 							else
 							{
@@ -769,10 +769,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 								{
 									ElephantWaterSplashStanding.SetActiveRecursively(true);
 								}
-								float num3 = Elephant[ElLoop].position.y - RayHitSomething.distance + 0.01f;
-								Vector3 position3 = ElephantSplashStandTransform.position;
-								position3.y = num3;
-								ElephantSplashStandTransform.position = position3;
+								float standSplashY = Elephant[ElLoop].position.y - RayHitSomething.distance + 0.01f;
+								Vector3 standSplashPosition = ElephantSplashStandTransform.position;
+								standSplashPosition.y = standSplashY;
+								ElephantSplashStandTransform.position = standSplashPosition;
 							}
 						}
 						else
@@ -798,9 +798,9 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 				ElephantRenderer[ElLoop].material = FadeElephantMaterial[ElLoop];
 				ElephantFadeDead[ElLoop] = 1f;
 				float fadeAlpha = ElephantFadeDead[ElLoop];
-				Color color = FadeElephantMaterial[ElLoop].color;
-				color.a = fadeAlpha;
-				FadeElephantMaterial[ElLoop].color = color;
+				Color fadeColor = FadeElephantMaterial[ElLoop].color;
+				fadeColor.a = fadeAlpha;
+				FadeElephantMaterial[ElLoop].color = fadeColor;
 			}
 			if (ElephantDead[ElLoop] && ElephantRenderer[ElLoop].enabled)
 			{
@@ -808,10 +808,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 				{
 					ElephantFadeDead[ElLoop] = ElephantFadeDead[ElLoop] - 0.01f;
 				}
-				float fadeAlpha2 = ElephantFadeDead[ElLoop];
-				Color color3 = FadeElephantMaterial[ElLoop].color;
-				color3.a = fadeAlpha2;
-				FadeElephantMaterial[ElLoop].color = color3;
+				float fadeAlpha = ElephantFadeDead[ElLoop];
+				Color fadeColor = FadeElephantMaterial[ElLoop].color;
+				fadeColor.a = fadeAlpha;
+				FadeElephantMaterial[ElLoop].color = fadeColor;
 				if (!(FadeElephantMaterial[ElLoop].color.a > 0f))
 				{
 					ElephantActivate();
@@ -823,10 +823,10 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 				{
 					ElephantFadeDead[ElLoop] = ElephantFadeDead[ElLoop] + 0.05f;
 				}
-				float fadeAlpha3 = ElephantFadeDead[ElLoop];
-				Color color5 = FadeElephantMaterial[ElLoop].color;
-				color5.a = fadeAlpha3;
-				FadeElephantMaterial[ElLoop].color = color5;
+				float fadeAlpha = ElephantFadeDead[ElLoop];
+				Color fadeColor = FadeElephantMaterial[ElLoop].color;
+				fadeColor.a = fadeAlpha;
+				FadeElephantMaterial[ElLoop].color = fadeColor;
 				if (!(FadeElephantMaterial[ElLoop].color.a < 1f))
 				{
 					ElephantRenderer[ElLoop].material = ElephantMaterial;
