@@ -28,7 +28,7 @@ public virtual  void ReedBuckUpdate () {
 					{ReedBuckShadowObj[RbLoop].active =  true;}
 					// Moves the real shadow's first child to layer 14 whenever that shadow is
 					// active.
-					if (ReedBuckShadowRealObj[RbLoop].active) ((Transform) ReedBuckShadowTrans[RbLoop].GetChild(0)).gameObject.layer = 14;
+					if (ReedBuckShadowRealObj[RbLoop].active) ReedBuckShadowTrans[RbLoop].GetChild(0).gameObject.layer = 14;
 				}
 				
 				
@@ -333,7 +333,7 @@ if (ReedBuckOn)
 	ReedBuckRenderer[AnimalNo].enabled = true;
 	if (HighestVersion) ReedBuckShadowRealObj[AnimalNo].active = true;
 	else ReedBuckShadowObj[AnimalNo].active = true;
-	if (ReedBuckShadowRealObj[AnimalNo].active) ((Transform) ReedBuckShadowTrans[AnimalNo].GetChild(0)).gameObject.layer = 14;
+	if (ReedBuckShadowRealObj[AnimalNo].active) ReedBuckShadowTrans[AnimalNo].GetChild(0).gameObject.layer = 14;
 	ReedBuckIdleCount[AnimalNo] = 0;
 	ReedBuckAnimation[AnimalNo].Play("ReedBuckWalk");
 	ReedBuckWalk[AnimalNo] = true;
@@ -432,7 +432,7 @@ public virtual  void GiraffeUpdate () {
 					{GiraffeShadowRealObj[GfLoop].SetActiveRecursively(true); }
 					else
 					{GiraffeShadowObj[GfLoop].active =  true;}
-					if (GiraffeShadowRealObj[GfLoop].active) ((Transform) GiraffeShadowTrans[GfLoop].GetChild(0)).gameObject.layer = 14;
+					if (GiraffeShadowRealObj[GfLoop].active) GiraffeShadowTrans[GfLoop].GetChild(0).gameObject.layer = 14;
 				}
 				
 				
@@ -702,7 +702,7 @@ if (GiraffeOn)
 	GiraffeRenderer[n].enabled = true;
 	if (HighestVersion) GiraffeShadowRealObj[n].active = true;
 	else GiraffeShadowObj[n].active = true;
-	if (GiraffeShadowRealObj[n].active) ((Transform) GiraffeShadowTrans[n].GetChild(0)).gameObject.layer = 14;
+	if (GiraffeShadowRealObj[n].active) GiraffeShadowTrans[n].GetChild(0).gameObject.layer = 14;
 	GiraffeIdleCount[n] = 0;
 	GiraffeAnimation[n].Play("GiraffeWalk");
 	GiraffeWalk[n] = true;
