@@ -127,17 +127,17 @@ public virtual  void ReedBuckUpdate () {
 
 							// Puts the splash 0.01 above the hit point, e.g. animal y 5.0 and hit
 							// distance 4.5 give y 0.51.
-							var y = ReedBuck[RbLoop].position.y - RayHitSomething.distance + 0.01f;
-							var v = ReedBuckSplashMoveTransform[RbLoop].position;
-							v.y = y;
-							ReedBuckSplashMoveTransform[RbLoop].position = v;
+							var moveSplashY = ReedBuck[RbLoop].position.y - RayHitSomething.distance + 0.01f;
+							var moveSplashPosition = ReedBuckSplashMoveTransform[RbLoop].position;
+							moveSplashPosition.y = moveSplashY;
+							ReedBuckSplashMoveTransform[RbLoop].position = moveSplashPosition;
 
 						}
 						
-						var y1 = ReedBuck[RbLoop].position.y - RayHitSomething.distance + 0.01f;
-						var v1 = ReedBuckSplashStandTransform[RbLoop].position;
-						v1.y = y1;
-						ReedBuckSplashStandTransform[RbLoop].position = v1;
+						var standSplashY = ReedBuck[RbLoop].position.y - RayHitSomething.distance + 0.01f;
+						var standSplashPosition = ReedBuckSplashStandTransform[RbLoop].position;
+						standSplashPosition.y = standSplashY;
+						ReedBuckSplashStandTransform[RbLoop].position = standSplashPosition;
 
 					}
 					else 
@@ -146,10 +146,10 @@ public virtual  void ReedBuckUpdate () {
 						if (ReedBuckWaterSplashMove[RbLoop].active) ReedBuckWaterSplashMove[RbLoop].SetActiveRecursively(false);
 						if (!ReedBuckWaterSplashStanding[RbLoop].active) ReedBuckWaterSplashStanding[RbLoop].SetActiveRecursively(true);
 						
-                        var y2 = ReedBuck[RbLoop].position.y - RayHitSomething.distance + 0.01f;
-						var v2 = ReedBuckSplashStandTransform[RbLoop].position;
-						v2.y = y2;
-						ReedBuckSplashStandTransform[RbLoop].position = v2;
+                        var standSplashY = ReedBuck[RbLoop].position.y - RayHitSomething.distance + 0.01f;
+						var standSplashPosition = ReedBuckSplashStandTransform[RbLoop].position;
+						standSplashPosition.y = standSplashY;
+						ReedBuckSplashStandTransform[RbLoop].position = standSplashPosition;
 
 
 					}
@@ -512,17 +512,17 @@ public virtual  void GiraffeUpdate () {
 						{
 							if (!GiraffeWaterSplashMove.active) GiraffeWaterSplashMove.SetActiveRecursively(true);
 
-							var y = Giraffe[GfLoop].position.y - RayHitSomething.distance + 0.01f;
-							var v = GiraffeSplashMoveTransform.position;
-							v.y = y;
-							GiraffeSplashMoveTransform.position = v;
+							var moveSplashY = Giraffe[GfLoop].position.y - RayHitSomething.distance + 0.01f;
+							var moveSplashPosition = GiraffeSplashMoveTransform.position;
+							moveSplashPosition.y = moveSplashY;
+							GiraffeSplashMoveTransform.position = moveSplashPosition;
 
 						}
 						
-						var y1 = Giraffe[GfLoop].position.y - RayHitSomething.distance + 0.01f;
-						var v1 = GiraffeSplashStandTransform.position;
-						v1.y = y1;
-						GiraffeSplashStandTransform.position = v1;
+						var standSplashY = Giraffe[GfLoop].position.y - RayHitSomething.distance + 0.01f;
+						var standSplashPosition = GiraffeSplashStandTransform.position;
+						standSplashPosition.y = standSplashY;
+						GiraffeSplashStandTransform.position = standSplashPosition;
 
 					}
 					else 
@@ -531,10 +531,10 @@ public virtual  void GiraffeUpdate () {
 						if (GiraffeWaterSplashMove.active) GiraffeWaterSplashMove.SetActiveRecursively(false);
 						if (!GiraffeWaterSplashStanding.active) GiraffeWaterSplashStanding.SetActiveRecursively(true);
 						
-                        var y2 = Giraffe[GfLoop].position.y - RayHitSomething.distance + 0.01f;
-						var v2 = GiraffeSplashStandTransform.position;
-						v2.y = y2;
-						GiraffeSplashStandTransform.position = v2;
+                        var standSplashY = Giraffe[GfLoop].position.y - RayHitSomething.distance + 0.01f;
+						var standSplashPosition = GiraffeSplashStandTransform.position;
+						standSplashPosition.y = standSplashY;
+						GiraffeSplashStandTransform.position = standSplashPosition;
 
 
 					}
