@@ -183,18 +183,18 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 					RhinoSplashMoveTransform.position = moveSplashPos;
 		    		}
 					float standSplashHeight = (Rhino[RhLoop].position.y - RayHitSomething.distance) + 0.01f;
-					var sp = RhinoSplashStandTransform.position;
-					sp.y = standSplashHeight;
-					RhinoSplashStandTransform.position = sp;
+					var standSplashPos = RhinoSplashStandTransform.position;
+					standSplashPos.y = standSplashHeight;
+					RhinoSplashStandTransform.position = standSplashPos;
 	    		}
 	    		else
 	    		{
 	    		if (RhinoWaterSplashMove.active == true) RhinoWaterSplashMove.SetActiveRecursively(false);
 	    		if (RhinoWaterSplashStanding.active == false) RhinoWaterSplashStanding.SetActiveRecursively(true);
 				float idleSplashHeight = (Rhino[RhLoop].position.y - RayHitSomething.distance) + 0.01f;
-				var sl = RhinoSplashStandTransform.position;
-				sl.y = idleSplashHeight;
-				RhinoSplashStandTransform.position = sl;	    			
+				var idleSplashPos = RhinoSplashStandTransform.position;
+				idleSplashPos.y = idleSplashHeight;
+				RhinoSplashStandTransform.position = idleSplashPos;	    			
 	    		}
 	    		}
 	    		else
@@ -217,18 +217,18 @@ public partial class SafariIslandMainLoop : MonoBehaviour
      	 RhinoRenderer[RhLoop].material = FadeRhinoMaterial[RhLoop];
      	 RhinoFadeDead[RhLoop] = 1;
      	 float deadAlpha = RhinoFadeDead[RhLoop];
-     	 var sr = FadeRhinoMaterial[RhLoop].color;
-     	 sr.a = deadAlpha;
-     	 FadeRhinoMaterial[RhLoop].color = sr;
+     	 var deadColor = FadeRhinoMaterial[RhLoop].color;
+     	 deadColor.a = deadAlpha;
+     	 FadeRhinoMaterial[RhLoop].color = deadColor;
        	}
     	if (RhinoDead[RhLoop] == true && RhinoRenderer[RhLoop].enabled == true)
        	{
      	 // Fades by 0.01 a frame, so a full fade takes about 100 frames before the respawn.
      	 if (RhinoFadeDead[RhLoop] > 0) RhinoFadeDead[RhLoop] -= 0.01f;
      	 float fadeOutAlpha = RhinoFadeDead[RhLoop];
-     	 var ss = FadeRhinoMaterial[RhLoop].color;
-     	 ss.a = fadeOutAlpha;
-     	 FadeRhinoMaterial[RhLoop].color = ss;
+     	 var fadeOutColor = FadeRhinoMaterial[RhLoop].color;
+     	 fadeOutColor.a = fadeOutAlpha;
+     	 FadeRhinoMaterial[RhLoop].color = fadeOutColor;
      	 // Respawn starts once alpha reaches 0; RhinoActivate resets alpha to 1 and the normal
      	 // material.
      	 if (FadeRhinoMaterial[RhLoop].color.a <= 0) RhinoActivate();
@@ -239,9 +239,9 @@ public partial class SafariIslandMainLoop : MonoBehaviour
       	{
        	 if (RhinoFadeDead[RhLoop] < 1) RhinoFadeDead[RhLoop] += 0.05f;
        	 float fadeInAlpha = RhinoFadeDead[RhLoop];
-     	 var st = FadeRhinoMaterial[RhLoop].color;
-     	 st.a = fadeInAlpha;
-     	 FadeRhinoMaterial[RhLoop].color = st;
+     	 var fadeInColor = FadeRhinoMaterial[RhLoop].color;
+     	 fadeInColor.a = fadeInAlpha;
+     	 FadeRhinoMaterial[RhLoop].color = fadeInColor;
      	 if (FadeRhinoMaterial[RhLoop].color.a >= 1) RhinoRenderer[RhLoop].material = RhinoMaterial;
      	}
 }
@@ -469,18 +469,18 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 					WildeBeastSplashMoveTransform[WiLoop].position = moveSplashPos;
 		    		}
 					float standSplashHeight = (WildeBeast[WiLoop].position.y - RayHitSomething.distance) + 0.01f;
-					var sp = WildeBeastSplashStandTransform[WiLoop].position;
-					sp.y = standSplashHeight;
-					WildeBeastSplashStandTransform[WiLoop].position = sp;
+					var standSplashPos = WildeBeastSplashStandTransform[WiLoop].position;
+					standSplashPos.y = standSplashHeight;
+					WildeBeastSplashStandTransform[WiLoop].position = standSplashPos;
 	    		}
 	    		else
 	    		{
 	    		if (WildeBeastWaterSplashMove[WiLoop].active == true) WildeBeastWaterSplashMove[WiLoop].SetActiveRecursively(false);
 	    		if (WildeBeastWaterSplashStanding[WiLoop].active == false) WildeBeastWaterSplashStanding[WiLoop].SetActiveRecursively(true);
 				float idleSplashHeight = (WildeBeast[WiLoop].position.y - RayHitSomething.distance) + 0.01f;
-				var sl = WildeBeastSplashStandTransform[WiLoop].position;
-				sl.y = idleSplashHeight;
-				WildeBeastSplashStandTransform[WiLoop].position = sl;	    			
+				var idleSplashPos = WildeBeastSplashStandTransform[WiLoop].position;
+				idleSplashPos.y = idleSplashHeight;
+				WildeBeastSplashStandTransform[WiLoop].position = idleSplashPos;	    			
 	    		}
 	    		}
 	    		else
@@ -510,17 +510,17 @@ public partial class SafariIslandMainLoop : MonoBehaviour
      	 WildeBeastRenderer[WiLoop].material = FadeWildeBeastMaterial[WiLoop];
      	 WildeBeastFadeDead[WiLoop] = 1;
      	 float deadAlpha = WildeBeastFadeDead[WiLoop];
-     	 var sr = FadeWildeBeastMaterial[WiLoop].color;
-     	 sr.a = deadAlpha;
-     	 FadeWildeBeastMaterial[WiLoop].color = sr;
+     	 var deadColor = FadeWildeBeastMaterial[WiLoop].color;
+     	 deadColor.a = deadAlpha;
+     	 FadeWildeBeastMaterial[WiLoop].color = deadColor;
        	}
     	if (WildeBeastDead[WiLoop] == true && WildeBeastRenderer[WiLoop].enabled == true)
        	{
      	 if (WildeBeastFadeDead[WiLoop] > 0) WildeBeastFadeDead[WiLoop] -= 0.01f;
      	 float fadeOutAlpha = WildeBeastFadeDead[WiLoop];
-     	 var ss = FadeWildeBeastMaterial[WiLoop].color;
-     	 ss.a = fadeOutAlpha;
-     	 FadeWildeBeastMaterial[WiLoop].color = ss;
+     	 var fadeOutColor = FadeWildeBeastMaterial[WiLoop].color;
+     	 fadeOutColor.a = fadeOutAlpha;
+     	 FadeWildeBeastMaterial[WiLoop].color = fadeOutColor;
      	 if (FadeWildeBeastMaterial[WiLoop].color.a <= 0) 
      	 {
      	 AnimalNo = WiLoop;
@@ -531,9 +531,9 @@ public partial class SafariIslandMainLoop : MonoBehaviour
       	{
        	 if (WildeBeastFadeDead[WiLoop] < 1) WildeBeastFadeDead[WiLoop] += 0.05f;
        	 float fadeInAlpha = WildeBeastFadeDead[WiLoop];
-     	 var st = FadeWildeBeastMaterial[WiLoop].color;
-     	 st.a = fadeInAlpha;
-     	 FadeWildeBeastMaterial[WiLoop].color = st;
+     	 var fadeInColor = FadeWildeBeastMaterial[WiLoop].color;
+     	 fadeInColor.a = fadeInAlpha;
+     	 FadeWildeBeastMaterial[WiLoop].color = fadeInColor;
      	 if (FadeWildeBeastMaterial[WiLoop].color.a >= 1) WildeBeastRenderer[WiLoop].material = WildeBeastMaterial;
      	}
     }
