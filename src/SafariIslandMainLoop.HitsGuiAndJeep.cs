@@ -354,14 +354,12 @@ GasLevel128Image.enabled=true;
 // depends on the device, 170 on iPad and 120 otherwise.
 if (!MacVersion && !PCVersion) {
 if (IpadVersion) {
-int tempY = 170;
 Rect tempPixelRect = ZoomIcon128Image.pixelInset;
-tempPixelRect.y = tempY;
+tempPixelRect.y = 170;
 ZoomIcon128Image.pixelInset = tempPixelRect;
 }else {
-int tempY2 = 120;
 Rect tempPixelRect2 = ZoomIcon128Image.pixelInset;
-tempPixelRect2.y = tempY2;
+tempPixelRect2.y = 120;
 ZoomIcon128Image.pixelInset = tempPixelRect2;
 }
 ZoomIcon128Image.enabled = true;
