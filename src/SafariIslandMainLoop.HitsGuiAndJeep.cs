@@ -273,9 +273,9 @@ QuestStoryText.text = "Kill 1 Reedbuck\nHint - Walk Slowly\nGets you closer";
 ScrollQuestShow=true;
 ScrollIntoQuest=true;
 ScrollQuestObj.SetActiveRecursively(true);
-Vector3 tempQuestPos = ScrollQuestTransform.localPosition;
-tempQuestPos.y = -0.345f;
-ScrollQuestTransform.localPosition = tempQuestPos;
+Vector3 scrollQuestPosition = ScrollQuestTransform.localPosition;
+scrollQuestPosition.y = -0.345f;
+ScrollQuestTransform.localPosition = scrollQuestPosition;
 }
 }
 }
@@ -354,13 +354,13 @@ GasLevel128Image.enabled=true;
 // depends on the device, 170 on iPad and 120 otherwise.
 if (!MacVersion && !PCVersion) {
 if (IpadVersion) {
-Rect tempPixelRect = ZoomIcon128Image.pixelInset;
-tempPixelRect.y = 170;
-ZoomIcon128Image.pixelInset = tempPixelRect;
+Rect zoomIconInset = ZoomIcon128Image.pixelInset;
+zoomIconInset.y = 170;
+ZoomIcon128Image.pixelInset = zoomIconInset;
 }else {
-Rect tempPixelRect2 = ZoomIcon128Image.pixelInset;
-tempPixelRect2.y = 120;
-ZoomIcon128Image.pixelInset = tempPixelRect2;
+Rect zoomIconInset = ZoomIcon128Image.pixelInset;
+zoomIconInset.y = 120;
+ZoomIcon128Image.pixelInset = zoomIconInset;
 }
 ZoomIcon128Image.enabled = true;
 ZoomInOut128Image.enabled = false;
@@ -483,20 +483,20 @@ if (!JeepWaterSplashStanding.active)
 JeepWaterSplashStanding.SetActiveRecursively(true);
 if (!JeepWaterSplashMove.active)
 JeepWaterSplashMove.SetActiveRecursively(true);
-Vector3 tempMovePos = JeepSplashMoveTransform.position;
-tempMovePos.y = JeepWaterDetectTrans.position.y-RayHitSomething.distance+0.01f;
-JeepSplashMoveTransform.position = tempMovePos;
-Vector3 tempStandPos = JeepSplashStandTransform.position;
-tempStandPos.y = JeepWaterDetectTrans.position.y-RayHitSomething.distance+0.01f;
-JeepSplashStandTransform.position = tempStandPos;
+Vector3 moveSplashPos = JeepSplashMoveTransform.position;
+moveSplashPos.y = JeepWaterDetectTrans.position.y-RayHitSomething.distance+0.01f;
+JeepSplashMoveTransform.position = moveSplashPos;
+Vector3 standSplashPos = JeepSplashStandTransform.position;
+standSplashPos.y = JeepWaterDetectTrans.position.y-RayHitSomething.distance+0.01f;
+JeepSplashStandTransform.position = standSplashPos;
 }else{
 if (JeepWaterSplashMove.active)
 JeepWaterSplashMove.SetActiveRecursively(false);
 if (!JeepWaterSplashStanding.active)
 JeepWaterSplashStanding.SetActiveRecursively(true);
-Vector3 tempStandPos2 = JeepSplashStandTransform.position;
-tempStandPos2.y = JeepWaterDetectTrans.position.y-RayHitSomething.distance+0.01f;
-JeepSplashStandTransform.position = tempStandPos2;
+Vector3 standSplashPos = JeepSplashStandTransform.position;
+standSplashPos.y = JeepWaterDetectTrans.position.y-RayHitSomething.distance+0.01f;
+JeepSplashStandTransform.position = standSplashPos;
 }
 }else{
 if (JeepWaterSplashMove.active)
