@@ -169,10 +169,10 @@ using System;
 			JeepRigidBody.angularVelocity = Vector3.zero;
 			JeepTrans.position = JeepStartTransform.position;
 			JeepTrans.rotation = JeepStartTransform.rotation;
-			float x = JeepTrans.position.y + 1.0f;
-			Vector3 tmpVector = JeepTrans.position;
-			tmpVector.y = x;
-			JeepTrans.position = tmpVector;
+			float raisedY = JeepTrans.position.y + 1.0f;
+			Vector3 jeepPosition = JeepTrans.position;
+			jeepPosition.y = raisedY;
+			JeepTrans.position = jeepPosition;
 			JeepWaterSplashMove.SetActiveRecursively(false);
 			JeepWaterSplashStanding.SetActiveRecursively(false);
 			}
