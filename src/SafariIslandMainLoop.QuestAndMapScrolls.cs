@@ -48,15 +48,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			
 			if (QuestAmNo == 1){
 				Quest1_1Text.text = QuestReedBuck_1TextStr;
-				QuestStoryXPText.text = (QuestReedBuck_1XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestReedBuck_1XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 2){
 				Quest1_1Text.text = QuestReedBuck_2TextStr;
-				QuestStoryXPText.text = (QuestReedBuck_2XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestReedBuck_2XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 3){
 				Quest1_1Text.text = QuestReedBuck_3TextStr;
-				QuestStoryXPText.text = (QuestReedBuck_3XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestReedBuck_3XPValue.ToString("f0") + " XP";
 			}
 			
 			// The kill target grows with the tier: 1, 3 or 5 reedbucks. A tier with no matching
@@ -86,15 +86,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			
 			if (QuestAmNo == 1){
 				Quest1_1Text.text = QuestLioness_1TextStr;
-				QuestStoryXPText.text = (QuestLioness_1XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestLioness_1XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 2){
 				Quest1_1Text.text = QuestLioness_2TextStr;
-				QuestStoryXPText.text = (QuestLioness_2XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestLioness_2XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 3){
 				Quest1_1Text.text = QuestLioness_3TextStr;
-				QuestStoryXPText.text = (QuestLioness_3XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestLioness_3XPValue.ToString("f0") + " XP";
 			}
 			
 			if (QuestAmNo == 1){
@@ -122,15 +122,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			
 			if (QuestAmNo == 1){
 				Quest1_1Text.text = QuestWildeBeast_1TextStr;
-				QuestStoryXPText.text = (QuestWildeBeast_1XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestWildeBeast_1XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 2){
 				Quest1_1Text.text = QuestWildeBeast_2TextStr;
-				QuestStoryXPText.text = (QuestWildeBeast_2XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestWildeBeast_2XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 3){
 				Quest1_1Text.text = QuestWildeBeast_3TextStr;
-				QuestStoryXPText.text = (QuestWildeBeast_3XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestWildeBeast_3XPValue.ToString("f0") + " XP";
 			}
 			
 			if (QuestAmNo == 1){
@@ -159,15 +159,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			
 			if (QuestAmNo == 1){
 				Quest1_1Text.text = QuestGiraffe_1TextStr;
-				QuestStoryXPText.text = (QuestGiraffe_1XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestGiraffe_1XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 2){
 				Quest1_1Text.text = QuestGiraffe_2TextStr;
-				QuestStoryXPText.text = (QuestGiraffe_2XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestGiraffe_2XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 3){
 				Quest1_1Text.text = QuestGiraffe_3TextStr;
-				QuestStoryXPText.text = (QuestGiraffe_3XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestGiraffe_3XPValue.ToString("f0") + " XP";
 			}
 			
 			if (QuestAmNo == 1){
@@ -195,15 +195,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			
 			if (QuestAmNo == 1){
 				Quest1_1Text.text = QuestRhino_1TextStr;
-				QuestStoryXPText.text = (QuestRhino_1XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestRhino_1XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 2){
 				Quest1_1Text.text = QuestRhino_2TextStr;
-				QuestStoryXPText.text = (QuestRhino_2XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestRhino_2XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 3){
 				Quest1_1Text.text = QuestRhino_3TextStr;
-				QuestStoryXPText.text = (QuestRhino_3XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestRhino_3XPValue.ToString("f0") + " XP";
 			}
 			
 			if (QuestAmNo == 1){
@@ -232,15 +232,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			
 			if (QuestAmNo == 1){
 				Quest1_1Text.text = QuestScarabs_1TextStr;
-				QuestStoryXPText.text = (QuestScarabs_1XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestScarabs_1XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 2){
 				Quest1_1Text.text = QuestScarabs_2TextStr;
-				QuestStoryXPText.text = (QuestScarabs_2XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestScarabs_2XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 3){
 				Quest1_1Text.text = QuestScarabs_3TextStr;
-				QuestStoryXPText.text = (QuestScarabs_3XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestScarabs_3XPValue.ToString("f0") + " XP";
 			}
 			
 			if (QuestAmNo == 1){
@@ -269,15 +269,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			
 			if (QuestAmNo == 1){
 				Quest1_1Text.text = QuestMeerkat_1TextStr;
-				QuestStoryXPText.text = (QuestMeerkat_1XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestMeerkat_1XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 2){
 				Quest1_1Text.text = QuestMeerkat_2TextStr;
-				QuestStoryXPText.text = (QuestMeerkat_2XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestMeerkat_2XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 3){
 				Quest1_1Text.text = QuestMeerkat_3TextStr;
-				QuestStoryXPText.text = (QuestMeerkat_3XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestMeerkat_3XPValue.ToString("f0") + " XP";
 			}
 			
 			if (QuestAmNo == 1){
@@ -305,15 +305,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			
 			if (QuestAmNo == 1){
 				Quest1_1Text.text = QuestLion_1TextStr;
-				QuestStoryXPText.text = (QuestLion_1XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestLion_1XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 2){
 				Quest1_1Text.text = QuestLion_2TextStr;
-				QuestStoryXPText.text = (QuestLion_2XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestLion_2XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 3){
 				Quest1_1Text.text = QuestLion_3TextStr;
-				QuestStoryXPText.text = (QuestLion_3XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestLion_3XPValue.ToString("f0") + " XP";
 			}
 			
 			if (QuestAmNo == 1){
@@ -341,15 +341,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			
 			if (QuestAmNo == 1){
 				Quest1_1Text.text = QuestZebra_1TextStr;
-				QuestStoryXPText.text = (QuestZebra_1XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestZebra_1XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 2){
 				Quest1_1Text.text = QuestZebra_2TextStr;
-				QuestStoryXPText.text = (QuestZebra_2XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestZebra_2XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 3){
 				Quest1_1Text.text = QuestZebra_3TextStr;
-				QuestStoryXPText.text = (QuestZebra_3XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestZebra_3XPValue.ToString("f0") + " XP";
 			}
 			
 			if (QuestAmNo == 1){
@@ -376,15 +376,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			
 			if (QuestAmNo == 1){
 				Quest1_1Text.text = QuestMonkey_1TextStr;
-				QuestStoryXPText.text = (QuestMonkey_1XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestMonkey_1XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 2){
 				Quest1_1Text.text = QuestMonkey_2TextStr;
-				QuestStoryXPText.text = (QuestMonkey_2XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestMonkey_2XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 3){
 				Quest1_1Text.text = QuestMonkey_3TextStr;
-				QuestStoryXPText.text = (QuestMonkey_3XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestMonkey_3XPValue.ToString("f0") + " XP";
 			}
 			
 			if (QuestAmNo == 1){
@@ -412,15 +412,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			
 			if (QuestAmNo == 1){
 				Quest1_1Text.text = QuestElephant_1TextStr;
-				QuestStoryXPText.text = (QuestElephant_1XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestElephant_1XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 2){
 				Quest1_1Text.text = QuestElephant_2TextStr;
-				QuestStoryXPText.text = (QuestElephant_2XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestElephant_2XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 3){
 				Quest1_1Text.text = QuestElephant_3TextStr;
-				QuestStoryXPText.text = (QuestElephant_3XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestElephant_3XPValue.ToString("f0") + " XP";
 			}
 			
 			if (QuestAmNo == 1){
@@ -447,15 +447,15 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			
 			if (QuestAmNo == 1){
 				Quest1_1Text.text = QuestCrocodile_1TextStr;
-				QuestStoryXPText.text = (QuestCrocodile_1XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestCrocodile_1XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 2){
 				Quest1_1Text.text = QuestCrocodile_2TextStr;
-				QuestStoryXPText.text = (QuestCrocodile_2XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestCrocodile_2XPValue.ToString("f0") + " XP";
 			}
 			if (QuestAmNo == 3){
 				Quest1_1Text.text = QuestCrocodile_3TextStr;
-				QuestStoryXPText.text = (QuestCrocodile_3XPValue.ToString("f0") + " XP");
+				QuestStoryXPText.text = QuestCrocodile_3XPValue.ToString("f0") + " XP";
 			}
 			
 			if (QuestAmNo == 1){
@@ -500,8 +500,8 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		
 		// The leading "0" is the starting kill count. The scroll later rebuilds this text as
 		// QuestTextKilledGotNo followed by QuestTextStr.
-		Quest1_1Text.text = ("0"+ QuestTextStr);
-		Quest1_1SmText.text = ("0"+ QuestTextStr);
+		Quest1_1Text.text = "0"+ QuestTextStr;
+		Quest1_1SmText.text = "0"+ QuestTextStr;
 		
 		// Small screens have separate text fields that need their own copy of the level and XP text.
 		if (IphoneVersion || OurScreenWidth == 480)
@@ -670,7 +670,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 				
 				}
 				else{
-					float fadeInAlpha = (ScrollMapImage.color.a + 0.025f);
+					float fadeInAlpha = ScrollMapImage.color.a + 0.025f;
 					Color fadeInColor = ScrollMapImage.color;
 					fadeInColor.a = fadeInAlpha;
 					ScrollMapImage.color = fadeInColor;
@@ -682,7 +682,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 			// Fade-out runs at 0.05 per call, twice the fade-in speed. Teardown waits for the
 			// close animation, not the alpha value.
 			if (ScrollMapImage.color.a > 0){
-				float fadeOutAlpha = (ScrollMapImage.color.a - 0.05f);
+				float fadeOutAlpha = ScrollMapImage.color.a - 0.05f;
 				Color fadeOutColor = ScrollMapImage.color;
 				fadeOutColor.a = fadeOutAlpha;
 				ScrollMapImage.color = fadeOutColor;
@@ -730,7 +730,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 	public virtual void ScrollQuestUpdate(){
 		if (!ScrollQuestClose){
 			if (!(ScrollQuestTransform.localPosition.y >= QuestOpenHeight)){
-				float raisedHeight = (ScrollQuestTransform.localPosition.y + 0.01f);
+				float raisedHeight = ScrollQuestTransform.localPosition.y + 0.01f;
 				Vector3 raisedPos = ScrollQuestTransform.localPosition;
 				raisedPos.y = raisedHeight;
 				ScrollQuestTransform.localPosition = raisedPos;
@@ -785,7 +785,7 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		// Lowering starts only once the close animation has finished. -0.345 is the same bottom
 		// height that opening starts from.
 		if (ScrollQuestClose && !ScrollQuestAnimation.IsPlaying("ScrollQuestClose")){
-			float loweredHeight = (ScrollQuestTransform.localPosition.y - 0.01f);
+			float loweredHeight = ScrollQuestTransform.localPosition.y - 0.01f;
 			Vector3 loweredPos = ScrollQuestTransform.localPosition;
 			loweredPos.y = loweredHeight;
 			ScrollQuestTransform.localPosition = loweredPos;
@@ -802,8 +802,8 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 					
 					// Rebuilt from the saved text so that only the current kill count sits in
 					// front, e.g. "2" followed by the quest text.
-					Quest1_1Text.text = (QuestTextKilledGotNo.ToString("f0") + QuestTextStr);
-					Quest1_1SmText.text = (QuestTextKilledGotNo.ToString("f0") + QuestTextStr);
+					Quest1_1Text.text = QuestTextKilledGotNo.ToString("f0") + QuestTextStr;
+					Quest1_1SmText.text = QuestTextKilledGotNo.ToString("f0") + QuestTextStr;
 					
 					float startHeight = -0.345f;
 					Vector3 startPos = ScrollQuestTransform.localPosition;
@@ -841,8 +841,8 @@ public partial class SafariIslandMainLoop : MonoBehaviour
 		startPos.y = startHeight;
 		ScrollQuestTransform.localPosition = startPos;
 		
-		Quest1_1Text.text = (QuestTextKilledGotNo.ToString("f0") + QuestTextStr);
-		Quest1_1SmText.text = (QuestTextKilledGotNo.ToString("f0") + QuestTextStr);
+		Quest1_1Text.text = QuestTextKilledGotNo.ToString("f0") + QuestTextStr;
+		Quest1_1SmText.text = QuestTextKilledGotNo.ToString("f0") + QuestTextStr;
 		
 		ScrollQuestCompleteSound.Play();
 	}
