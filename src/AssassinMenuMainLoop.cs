@@ -974,11 +974,6 @@ public class AssassinMenuMainLoop : MonoBehaviour
 
 		MenuScrollObj.SetActiveRecursively(true);
 		
-		if(ArcadePlay)
-		{
-			UpgradesButtonImage.enabled = false;
-		}
-		
 		MenuSungaText.enabled = true;
 		
 		MenuSungaImage.enabled = true;
